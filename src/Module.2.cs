@@ -1,0 +1,1236 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+unsafe partial class Module
+{
+    /// <summary>
+    /// Reserves room for _Capacity elements of 276 bytes, tracked by first (+4), last (+8) and end
+    /// (+12) pointers. The pointers are cleared first, so a zero capacity returns false without
+    /// allocating and leaves an empty vector.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool ayv(std.dr* c, uint _Capacity)
+    {
+        *(int*)((nint)c + 4) = 0;
+        *(int*)((nint)c + 8) = 0;
+        *(int*)((nint)c + 12) = 0;
+        if (_Capacity == 0u)
+        {
+            return false;
+        }
+        // 15561475 is the largest count whose byte size fits in 32 bits: 15561475 × 276 =
+        // 4,294,967,100. The limit keeps the multiplication below from wrapping.
+        if (15561475u < _Capacity)
+        {
+            bdk(c);
+        }
+        int d;
+        uint h = _Capacity * 276u;
+        d = (int)@new(h);
+        *(int*)((nint)c + 4) = d;
+        *(int*)((nint)c + 8) = d;
+        *(int*)((nint)c + 12) = (int)h + d;
+        return true;
+    }
+
+    /// <summary>
+    /// Destroys the constructed range [first, last) before freeing the block. All three pointers
+    /// are then cleared, so a second call does nothing.
+    /// </summary>
+    public static void ayw(std.dr* c)
+    {
+        uint d = (uint)(*(int*)((nint)c + 4));
+        if (d != 0u)
+        {
+            std._Nonscalar_ptr_iterator_tag h, i;
+            h = i;
+            bjc((Fan*)d, (Fan*)(*(int*)((nint)c + 8)), (std.hd*)c, h);
+            delete((void*)(*(int*)((nint)c + 4)));
+        }
+        *(int*)((nint)c + 4) = 0;
+        *(int*)((nint)c + 8) = 0;
+        *(int*)((nint)c + 12) = 0;
+    }
+    
+    [SpecialName]
+    public static std.ig* ayx(std.ig* c, std.hd* _Al)
+    {
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.hd* ayy(std.hd* c, std.hd* __unnamed000)
+    {
+        return c;
+    }
+
+    public static std.ds.const_iterator* ayz(std.ds* c, std.ds.const_iterator* d)
+    {
+        *(int*)d = *(int*)((nint)c + 4);
+        return d;
+    }
+
+    public static std.ds.const_iterator* aza(std.ds* c, std.ds.const_iterator* d)
+    {
+        *(int*)d = *(int*)((nint)c + 8);
+        return d;
+    }
+
+    public static uint azb(std.ds* c)
+    {
+        uint d = (uint)(*(int*)((nint)c + 4));
+        int h;
+        if (d == 0u)
+        {
+            h = 0;
+        }
+        else
+        {
+            // The count is the byte span divided by 212. A null first pointer means no block and
+            // counts as 0.
+            h = (*(int*)((nint)c + 8) - (int)d) / 212;
+        }
+        return (uint)h;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool azc(std.ds* c, uint _Capacity)
+    {
+        *(int*)((nint)c + 4) = 0;
+        *(int*)((nint)c + 8) = 0;
+        *(int*)((nint)c + 12) = 0;
+        if (_Capacity == 0u)
+        {
+            return false;
+        }
+        // Same bound for 212-byte elements: 20259279 × 212 = 4,294,967,148.
+        if (20259279u < _Capacity)
+        {
+            bdp(c);
+        }
+        int d;
+        uint h = _Capacity * 212u;
+        d = (int)@new(h);
+        *(int*)((nint)c + 4) = d;
+        *(int*)((nint)c + 8) = d;
+        *(int*)((nint)c + 12) = (int)h + d;
+        return true;
+    }
+
+    public static void azd(std.ds* c)
+    {
+        uint d = (uint)(*(int*)((nint)c + 4));
+        if (d != 0u)
+        {
+            std._Nonscalar_ptr_iterator_tag h, i;
+            h = i;
+            bje((TempZone*)d, (TempZone*)(*(int*)((nint)c + 8)), (std.he*)c, h);
+            delete((void*)(*(int*)((nint)c + 4)));
+        }
+        *(int*)((nint)c + 4) = 0;
+        *(int*)((nint)c + 8) = 0;
+        *(int*)((nint)c + 12) = 0;
+    }
+    
+    [SpecialName]
+    public static std.ih* aze(std.ih* c, std.he* _Al)
+    {
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.he* azf(std.he* c, std.he* __unnamed000)
+    {
+        return c;
+    }
+
+    public static std.ii._Node** azg(std.ii._Node* _Pnode)
+    {
+        return (std.ii._Node**)_Pnode;
+    }
+
+    /// <summary>
+    /// bdu removes the elements first. The head node at +4 is freed only afterwards and then
+    /// nulled.
+    /// </summary>
+    public static void azi(std.eq* c)
+    {
+        bdu(c);
+        delete((void*)(*(int*)((nint)c + 4)));
+        *(int*)((nint)c + 4) = 0;
+    }
+    
+    [SpecialName]
+    public static std.ij* azj(std.ij* c, std.hf* _Al)
+    {
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.hf* azk(std.hf* c)
+    {
+        return c;
+    }
+
+    public static std.ik._Node** azl(std.ik._Node* _Pnode)
+    {
+        return (std.ik._Node**)_Pnode;
+    }
+
+    public static std.ep.const_iterator* atf(std.ep* c, std.ep.const_iterator* d)
+    {
+        *(int*)d = *(int*)((nint)c + 4);
+        return d;
+    }
+
+    public static void azn(std.ep* c)
+    {
+        bec(c);
+        delete((void*)(*(int*)((nint)c + 4)));
+        *(int*)((nint)c + 4) = 0;
+    }
+    
+    [SpecialName]
+    public static std.il* azo(std.il* c, std.hg* _Al)
+    {
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.hg* azp(std.hg* c)
+    {
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.hg* azp(std.hg* c, std.hg* __unnamed000)
+    {
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.ep.iterator* azq(std.ep.iterator* c, std.ik._Node* _Pnode)
+    {
+        *(int*)c = (int)_Pnode;
+        return c;
+    }
+
+    /// <summary>
+    /// Iterators hold only the node pointer, so dereferencing skips the 8 link bytes.
+    /// </summary>
+    public static CTRL_INFO* azr(std.ep.const_iterator* c)
+    {
+        return (CTRL_INFO*)(*(int*)c + 8);
+    }
+    
+    /// <summary>
+    /// Iterator equality compares node pointers only.
+    /// </summary>
+    [SpecialName]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool azs(std.ep.const_iterator* c, std.ep.const_iterator* _Right)
+    {
+        return *(int*)c == *(int*)_Right;
+    }
+    
+    [SpecialName]
+    public static std.eq.iterator* azt(std.eq.iterator* c, std.ii._Node* _Pnode)
+    {
+        *(int*)c = (int)_Pnode;
+        return c;
+    }
+
+    public static HDD_CTRL_INFO* azu(std.eq.const_iterator* c)
+    {
+        return (HDD_CTRL_INFO*)(*(int*)c + 8);
+    }
+    
+    [SpecialName]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool azv(std.eq.const_iterator* c, std.eq.const_iterator* _Right)
+    {
+        return *(int*)c == *(int*)_Right;
+    }
+
+    public static std.im._Node** azw(std.im._Node* _Pnode)
+    {
+        return (std.im._Node**)_Pnode;
+    }
+
+    public static void azz(std.er* c)
+    {
+        beo(c);
+        delete((void*)(*(int*)((nint)c + 4)));
+        *(int*)((nint)c + 4) = 0;
+    }
+    
+    [SpecialName]
+    public static std.io* baa(std.io* c, std.hh* _Al)
+    {
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.er.iterator* ats(std.er.iterator* c, std.im._Node* _Pnode)
+    {
+        *(int*)c = (int)_Pnode;
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.er.const_iterator* bab(std.er.const_iterator* c)
+    {
+        *(int*)c = 0;
+        return c;
+    }
+
+    public static std.f* bac(std.er.const_iterator* c)
+    {
+        return (std.f*)(*(int*)c + 8);
+    }
+    
+    [SpecialName]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool bae(std.er.const_iterator* c, std.er.const_iterator* _Right)
+    {
+        return *(int*)c == *(int*)_Right;
+    }
+    
+    [SpecialName]
+    public static ATL.hi* baf(ATL.hi* c, int nNull)
+    {
+        *(int*)c = 0;
+        return c;
+    }
+
+    [SpecialName]
+    public static ATL.hj* bag(ATL.hj* c, int nNull)
+    {
+        *(int*)c = 0;
+        return c;
+    }
+
+    [SpecialName]
+    public static ATL.hk* bah(ATL.hk* c, int nNull)
+    {
+        *(int*)c = 0;
+        return c;
+    }
+
+    [SpecialName]
+    public static ATL.hl* bai(ATL.hl* c, int nNull)
+    {
+        *(int*)c = 0;
+        return c;
+    }
+
+    [SpecialName]
+    public static ATL.hm* baj(ATL.hm* c)
+    {
+        *(int*)c = 0;
+        return c;
+    }
+
+    [SpecialName]
+    public static ATL.hn* bak(ATL.hn* c)
+    {
+        *(int*)c = 0;
+        return c;
+    }
+
+    [SpecialName]
+    public static ATL.ho* bal(ATL.ho* c)
+    {
+        *(int*)c = 0;
+        return c;
+    }
+
+    [SpecialName]
+    public static ATL.hp* bam(ATL.hp* c, int nNull)
+    {
+        *(int*)c = 0;
+        return c;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool bap(std.q.sentry* c)
+    {
+        return *(byte*)((nint)c + 4) != 0;
+    }
+    
+    /// <summary>
+    /// Clears the flag byte that bau reports and keeps the streambuf at +4.
+    /// </summary>
+    [SpecialName]
+    public static std.fx* bat(std.fx* c, std.ga* _Sb)
+    {
+        *(sbyte*)c = 0;
+        *(int*)((nint)c + 4) = (int)_Sb;
+        return c;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool bau(std.fx* c)
+    {
+        return *(byte*)c != 0;
+    }
+
+    /// <summary>
+    /// Returns 3, the codecvt "no conversion" result. Both mid pointers are set to the starts, so
+    /// the caller sees nothing consumed.
+    /// </summary>
+    public static int baw(std.ht* c, int* __unnamed000, sbyte* _First1, sbyte* __unnamed002, sbyte** _Mid1, sbyte* _First2, sbyte* __unnamed005, sbyte** _Mid2)
+    {
+        *(int*)_Mid1 = (int)_First1;
+        *(int*)_Mid2 = (int)_First2;
+        return 3;
+    }
+
+    public static int bax(std.ht* c, int* __unnamed000, sbyte* _First1, sbyte* __unnamed002, sbyte** _Mid1, sbyte* _First2, sbyte* __unnamed005, sbyte** _Mid2)
+    {
+        *(int*)_Mid1 = (int)_First1;
+        *(int*)_Mid2 = (int)_First2;
+        return 3;
+    }
+
+    public static int bay(std.ht* c, int* __unnamed000, sbyte* __unnamed001, sbyte* __unnamed002, sbyte** __unnamed003)
+    {
+        return 3;
+    }
+
+    public static sbyte* bba(std.f.iterator* c)
+    {
+        return (sbyte*)(*(int*)c);
+    }
+
+    public static ButtonDefStruct* bbb(std.eo.iterator* c)
+    {
+        return (ButtonDefStruct*)(*(int*)c);
+    }
+
+    /// <summary>
+    /// A capacity at +24 of 16 or more means the characters live on the heap and +4 holds their
+    /// pointer. Below that, +4 is the inline buffer itself, which holds up to 15 characters plus
+    /// the terminator.
+    /// </summary>
+    public static sbyte* btt(std.f* c)
+    {
+        nint d;
+        if (16u <= (uint)(*(int*)((nint)c + 24)))
+        {
+            d = *(int*)((nint)c + 4);
+        }
+        else
+        {
+            d = (nint)c + 4;
+        }
+        return (sbyte*)d;
+    }
+
+    public static void bbh(std.ft* c, sbyte* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    public static std.q* bbj(std.fz* c)
+    {
+        return (std.q*)(*(int*)((nint)c + 44));
+    }
+
+    /// <summary>
+    /// Stores the streambuf at +40, clears +44 and takes the fill character from bge with 32, the
+    /// space code. Without a streambuf, bit 4 is added to the state at +8 through bqs.
+    /// </summary>
+    public static void bbk(std.fz* c, std.ga* _Strbuf, [MarshalAs(UnmanagedType.U1)] bool _Isstd)
+    {
+        brj((std.ios_base*)c);
+        *(int*)((nint)c + 40) = (int)_Strbuf;
+        *(int*)((nint)c + 44) = 0;
+        *(sbyte*)((nint)c + 48) = bge(c, 32);
+        if (*(int*)((nint)c + 40) == 0)
+        {
+            int d = *(int*)((nint)c + 8) | 4 | 4;
+            bqs((std.ios_base*)c, d, false);
+        }
+        // Only a true _Isstd calls bri; otherwise +4 is zeroed.
+        if (_Isstd)
+        {
+            bri((std.ios_base*)c);
+        }
+        else
+        {
+            *(int*)((nint)c + 4) = 0;
+        }
+    }
+
+    public static void bbn(std.ga* c)
+    {
+        bqu((std._Mutex*)((nint)c + 4));
+    }
+
+    public static uint bbq(std.u* c)
+    {
+        return (uint)(*(int*)((nint)c + 20));
+    }
+
+    public static ushort* btu(std.u* c)
+    {
+        nint d;
+        // In the wide version, the same 16 inline bytes hold 8 two-byte units, so the heap
+        // threshold is 8.
+        if (8u <= (uint)(*(int*)((nint)c + 24)))
+        {
+            d = *(int*)((nint)c + 4);
+        }
+        else
+        {
+            d = (nint)c + 4;
+        }
+        return (ushort*)d;
+    }
+
+    public static void bbt(std.gb* c, ushort* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+    
+    [SpecialName]
+    public static std.hh* awl(std.hh* c, std.hh* __unnamed000)
+    {
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.gc* bbu(std.gc* c, std.gc* __unnamed000)
+    {
+        return c;
+    }
+
+    /// <summary>
+    /// Only _Which 1 sets the flag at +84. bbo runs first to reset the pointer slots. When a FILE
+    /// is given, the get and put slots are then pointed at the FILE's own fields at +8, +0 and +4,
+    /// so buffer positions follow the C runtime stream.
+    /// </summary>
+    public static void bbv(std.gf* c, _iobuf* _File, int _Which)
+    {
+        *(bool*)((nint)c + 84) = _Which == 1;
+        *(sbyte*)((nint)c + 76) = 0;
+        bbo((std.ga*)c);
+        if (_File != null)
+        {
+            _iobuf* d;
+            sbyte** h = (sbyte**)((nint)_File + 8);
+            *(int*)((nint)c + 16) = (int)h;
+            *(int*)((nint)c + 20) = (int)h;
+            *(int*)((nint)c + 32) = (int)_File;
+            *(int*)((nint)c + 36) = (int)_File;
+            d = (_iobuf*)((nint)_File + 4);
+            *(int*)((nint)c + 48) = (int)d;
+            *(int*)((nint)c + 52) = (int)d;
+        }
+        *(int*)((nint)c + 88) = (int)_File;
+        *(int*)((nint)c + 80) = vz;
+        *(int*)((nint)c + 64) = vz;
+        *(int*)((nint)c + 60) = 0;
+    }
+    
+    [SpecialName]
+    public static std.gg* bbw(std.gg* c, std.gg* __unnamed000)
+    {
+        return c;
+    }
+
+    /// <summary>
+    /// 71582788 × 60 = 4,294,967,280, the largest such count for 60-byte elements.
+    /// </summary>
+    public static uint bbx(std.ae* c)
+    {
+        return 71582788u;
+    }
+
+    public static XmlAttribute* bbz(std.gk* c, uint _Count)
+    {
+        return (XmlAttribute*)@new(_Count * 60u);
+    }
+
+    /// <summary>
+    /// 32537631 × 132 = 4,294,967,292, the largest count of 132-byte elements whose size fits in 32
+    /// bits.
+    /// </summary>
+    public static uint bca(std.af* c)
+    {
+        return 32537631u;
+    }
+
+    public static void bcb(std.af* c, XmlObject* _First, XmlObject* _Last)
+    {
+        std._Nonscalar_ptr_iterator_tag d, h;
+        d = h;
+        bil(_First, _Last, (std.gl*)c, d);
+    }
+
+    public static void bcd(std.gl* c, XmlObject* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    /// <summary>
+    /// The byte count is not checked here, so _Count must stay within bca's limit for _Count × 132
+    /// to fit in 32 bits.
+    /// </summary>
+    public static XmlObject* bce(std.gl* c, uint _Count)
+    {
+        return (XmlObject*)@new(_Count * 132u);
+    }
+
+    /// <summary>
+    /// Steps by whole 132-byte elements: an _Off of 3 moves 396 bytes, and a negative _Off moves
+    /// back.
+    /// </summary>
+    public static std.af.iterator* bcf(std.af.iterator* c, int _Off)
+    {
+        *(int*)c = *(int*)c + _Off * 132;
+        return c;
+    }
+
+    public static std.hw._Node** bcg(std.hw._Node* _Pnode)
+    {
+        return (std.hw._Node**)_Pnode;
+    }
+
+    public static std.hw._Node** bch(std.hw._Node* _Pnode)
+    {
+        return (std.hw._Node**)((nint)_Pnode + 4);
+    }
+    
+    [SpecialName]
+    public static std.jg* bcj(std.jg* c, std.gm* _Al)
+    {
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.gm* axl(std.gm* c, std.gm* __unnamed000)
+    {
+        return c;
+    }
+
+    public static void bck(std.jh* c, std.hw._Node* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    public static std.hw._Node* bcl(std.jh* c, uint _Count)
+    {
+        return (std.hw._Node*)@new(_Count * 204u);
+    }
+
+    /// <summary>
+    /// Writes the link only when _Ptr is non-null.
+    /// </summary>
+    public static void bcm(std.ji* c, std.hw._Node** _Ptr, std.hw._Node** _Val)
+    {
+        if (_Ptr != null)
+        {
+            *(int*)_Ptr = *(int*)_Val;
+        }
+    }
+
+    /// <summary>
+    /// Link pointers need no destruction, so this does nothing.
+    /// </summary>
+    public static void bcn(std.ji* c, std.hw._Node** _Ptr)
+    {
+    }
+
+    public static std.hy._Node** bco(std.hy._Node* _Pnode)
+    {
+        return (std.hy._Node**)_Pnode;
+    }
+
+    public static std.hy._Node** bcp(std.hy._Node* _Pnode)
+    {
+        return (std.hy._Node**)((nint)_Pnode + 4);
+    }
+    
+    [SpecialName]
+    public static std.jj* bcr(std.jj* c, std.go* _Al)
+    {
+        return c;
+    }
+
+    public static void bcs(std.jk* c, std.hy._Node* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    public static std.hy._Node* bct(std.jk* c, uint _Count)
+    {
+        return (std.hy._Node*)@new(_Count * 104u);
+    }
+
+    public static void bcu(std.jl* c, std.hy._Node** _Ptr, std.hy._Node** _Val)
+    {
+        if (_Ptr != null)
+        {
+            *(int*)_Ptr = *(int*)_Val;
+        }
+    }
+
+    public static void bcv(std.jl* c, std.hy._Node** _Ptr)
+    {
+    }
+
+    /// <summary>
+    /// 14510024 × 296 = 4,294,967,104, the largest such count for 296-byte elements.
+    /// </summary>
+    public static uint bcw(std.eo* c)
+    {
+        return 14510024u;
+    }
+
+    public static void bcx(std.eo* c, ButtonDefStruct* _First, ButtonDefStruct* _Last)
+    {
+        std._Nonscalar_ptr_iterator_tag d, h;
+        d = h;
+        biv(_First, _Last, (std.ha*)c, d);
+    }
+
+    public static void bda(std.ha* c, ButtonDefStruct* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    public static ButtonDefStruct* bdb(std.ha* c, uint _Count)
+    {
+        return (ButtonDefStruct*)@new(_Count * 296u);
+    }
+
+    /// <summary>
+    /// 27531841 × 156 = 4,294,967,196, the largest such count for 156-byte elements.
+    /// </summary>
+    public static uint bdd(std.dq* c)
+    {
+        return 27531841u;
+    }
+
+    public static void bde(std.dq* c, MotherBoard.DEVICE_INFO* _First, MotherBoard.DEVICE_INFO* _Last)
+    {
+        std._Nonscalar_ptr_iterator_tag d, h;
+        d = h;
+        bja(_First, _Last, (std.hc*)c, d);
+    }
+
+    public static void bdg(std.hc* c, MotherBoard.DEVICE_INFO* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    public static MotherBoard.DEVICE_INFO* bdh(std.hc* c, uint _Count)
+    {
+        return (MotherBoard.DEVICE_INFO*)@new(_Count * 156u);
+    }
+
+    public static uint bdi(std.dr* c)
+    {
+        return 15561475u;
+    }
+
+    public static void bdj(std.dr* c, Fan* _First, Fan* _Last)
+    {
+        std._Nonscalar_ptr_iterator_tag d, h;
+        d = h;
+        bjc(_First, _Last, (std.hd*)c, d);
+    }
+
+    public static void bdl(std.hd* c, Fan* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    public static Fan* bdm(std.hd* c, uint _Count)
+    {
+        return (Fan*)@new(_Count * 276u);
+    }
+
+    public static uint bdn(std.ds* c)
+    {
+        return 20259279u;
+    }
+
+    public static void bdo(std.ds* c, TempZone* _First, TempZone* _Last)
+    {
+        std._Nonscalar_ptr_iterator_tag d, h;
+        d = h;
+        bje(_First, _Last, (std.he*)c, d);
+    }
+
+    public static void bdq(std.he* c, TempZone* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    public static TempZone* bdr(std.he* c, uint _Count)
+    {
+        return (TempZone*)@new(_Count * 212u);
+    }
+
+    public static std.ii._Node** bds(std.ii._Node* _Pnode)
+    {
+        return (std.ii._Node**)((nint)_Pnode + 4);
+    }
+
+    public static HDD_CTRL_INFO* bdt(std.ii._Node* _Pnode)
+    {
+        return (HDD_CTRL_INFO*)((nint)_Pnode + 8);
+    }
+    
+    [SpecialName]
+    public static std.jm* bdv(std.jm* c, std.hf* _Al)
+    {
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.hf* azk(std.hf* c, std.hf* __unnamed000)
+    {
+        return c;
+    }
+
+    public static void bdw(std.jn* c, std.ii._Node* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    public static std.ii._Node* bdx(std.jn* c, uint _Count)
+    {
+        return (std.ii._Node*)@new(_Count * 160u);
+    }
+
+    public static void bdy(std.jo* c, std.ii._Node** _Ptr, std.ii._Node** _Val)
+    {
+        if (_Ptr != null)
+        {
+            *(int*)_Ptr = *(int*)_Val;
+        }
+    }
+
+    public static void bdz(std.jo* c, std.ii._Node** _Ptr)
+    {
+    }
+
+    public static std.ik._Node** bea(std.ik._Node* _Pnode)
+    {
+        return (std.ik._Node**)((nint)_Pnode + 4);
+    }
+
+    public static CTRL_INFO* beb(std.ik._Node* _Pnode)
+    {
+        return (CTRL_INFO*)((nint)_Pnode + 8);
+    }
+    
+    [SpecialName]
+    public static std.jp* bed(std.jp* c, std.hg* _Al)
+    {
+        return c;
+    }
+
+    public static void bee(std.jq* c, std.ik._Node* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    public static std.ik._Node* bef(std.jq* c, uint _Count)
+    {
+        return (std.ik._Node*)@new(_Count * 88u);
+    }
+
+    public static void beg(std.jr* c, std.ik._Node** _Ptr, std.ik._Node** _Val)
+    {
+        if (_Ptr != null)
+        {
+            *(int*)_Ptr = *(int*)_Val;
+        }
+    }
+
+    public static void beh(std.jr* c, std.ik._Node** _Ptr)
+    {
+    }
+    
+    [SpecialName]
+    public static std.ep.const_iterator* bei(std.ep.const_iterator* c, std.ik._Node* _Pnode)
+    {
+        *(int*)c = (int)_Pnode;
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.eq.const_iterator* bek(std.eq.const_iterator* c, std.ii._Node* _Pnode)
+    {
+        *(int*)c = (int)_Pnode;
+        return c;
+    }
+
+    public static std.im._Node** bem(std.im._Node* _Pnode)
+    {
+        return (std.im._Node**)((nint)_Pnode + 4);
+    }
+
+    /// <summary>
+    /// List nodes keep the next link at +0, the previous link at +4 and the value from +8. A
+    /// 36-byte node is the 8 link bytes plus a 28-byte string.
+    /// </summary>
+    public static std.f* ben(std.im._Node* _Pnode)
+    {
+        return (std.f*)((nint)_Pnode + 8);
+    }
+    
+    [SpecialName]
+    public static std.js* beq(std.js* c, std.hh* _Al)
+    {
+        return c;
+    }
+
+    public static void ber(std.jt* c, std.im._Node* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    public static std.im._Node* bes(std.jt* c, uint _Count)
+    {
+        return (std.im._Node*)@new(_Count * 36u);
+    }
+
+    public static void bet(std.ju* c, std.im._Node** _Ptr, std.im._Node** _Val)
+    {
+        if (_Ptr != null)
+        {
+            *(int*)_Ptr = *(int*)_Val;
+        }
+    }
+
+    public static void beu(std.ju* c, std.im._Node** _Ptr)
+    {
+    }
+    
+    [SpecialName]
+    public static std.er.const_iterator* bab(std.er.const_iterator* c, std.im._Node* _Pnode)
+    {
+        *(int*)c = (int)_Pnode;
+        return c;
+    }
+
+    public static std.im._Node* bev(std.er.const_iterator* c)
+    {
+        return (std.im._Node*)(*(int*)c);
+    }
+
+    /// <summary>
+    /// Builds a printf format for a floating value into _Fmt. It always writes ".*", so the
+    /// precision comes from the next argument. With _Spec 'L' and flags 32 | 8192 the result is
+    /// "%+.*Lf". At most 8 bytes are written, including the terminator.
+    /// </summary>
+    public static sbyte* bey(std.fy* c, sbyte* _Fmt, sbyte _Spec, int _Flags)
+    {
+        *_Fmt = 37;
+        sbyte* d = (sbyte*)((nint)_Fmt + 1);
+        if ((_Flags & 32) != 0)
+        {
+            *d = 43;
+            d = (sbyte*)((nint)d + 1);
+        }
+        if ((_Flags & 16) != 0)
+        {
+            *d = 35;
+            d = (sbyte*)((nint)d + 1);
+        }
+        *d = 46;
+        d = (sbyte*)((nint)d + 1);
+        *d = 42;
+        d = (sbyte*)((nint)d + 1);
+        // A zero _Spec writes no length modifier.
+        if (_Spec != 0)
+        {
+            *d = _Spec;
+            d = (sbyte*)((nint)d + 1);
+        }
+        sbyte h;
+        // 12288 masks the float field. 8192 alone selects 'f' and 4096 alone selects 'e'; none or
+        // both select 'g'.
+        int i = _Flags & 12288;
+        if (i == 8192)
+        {
+            h = 102;
+        }
+        else
+        {
+            sbyte p;
+            if (i != 4096)
+            {
+                p = 103;
+            }
+            else
+            {
+                p = 101;
+            }
+            h = p;
+        }
+        *d = h;
+        *(sbyte*)((nint)d + 1) = 0;
+        return _Fmt;
+    }
+
+    /// <summary>
+    /// Builds a printf format for an integer into _Fmt. With _Spec "ld" and flags 2048 | 4 the
+    /// result is "%lX". The longest output is "%+#I64X" plus the terminator, 8 bytes, so _Fmt needs
+    /// at least that much room.
+    /// </summary>
+    public static sbyte* bfa(std.fy* c, sbyte* _Fmt, sbyte* _Spec, int _Flags)
+    {
+        *_Fmt = 37;
+        sbyte* d = (sbyte*)((nint)_Fmt + 1);
+        if ((_Flags & 32) != 0)
+        {
+            *d = 43;
+            d = (sbyte*)((nint)d + 1);
+        }
+        if ((_Flags & 8) != 0)
+        {
+            *d = 35;
+            d = (sbyte*)((nint)d + 1);
+        }
+        sbyte h;
+        int i;
+        sbyte p = *_Spec;
+        // A leading 'L' is written as the three characters I, 6, 4 instead of being copied.
+        if (p != 76)
+        {
+            *d = p;
+            d = (sbyte*)((nint)d + 1);
+        }
+        else
+        {
+            *d = 73;
+            d = (sbyte*)((nint)d + 1);
+            *d = 54;
+            d = (sbyte*)((nint)d + 1);
+            *d = 52;
+            d = (sbyte*)((nint)d + 1);
+        }
+        // 3584 masks the base field. 1024 alone gives octal 'o' and 2048 alone gives hex. Any
+        // other mix, including none, falls back to the conversion letter in _Spec[1].
+        i = _Flags & 3584;
+        if (i == 1024)
+        {
+            h = 111;
+        }
+        else if (i != 2048)
+        {
+            h = *(sbyte*)((nint)_Spec + 1);
+        }
+        else
+        {
+            // Flag bit 4 shifted left by 3 lands on bit 32, which the complement then clears. So
+            // flags with 4 set give 88 ('X'), and flags without it give 88 | 32 = 120 ('x').
+            h = (sbyte)(~(_Flags << 3) & 32 | 88);
+        }
+        *d = h;
+        *(sbyte*)((nint)d + 1) = 0;
+        return _Fmt;
+    }
+
+    public static sbyte* bfe(std.f.const_iterator* c)
+    {
+        return (sbyte*)(*(int*)c);
+    }
+    
+    [SpecialName]
+    public static std.f.iterator* bfg(std.f.iterator* c, sbyte* _Ptr)
+    {
+        *(int*)c = (int)_Ptr;
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.gp.iterator* bfh(std.gp.iterator* c, std.hy._Node* _Pnode)
+    {
+        *(int*)c = (int)_Pnode;
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.gp.const_iterator* bfi(std.gp.const_iterator* c, std.hy._Node* _Pnode)
+    {
+        *(int*)c = (int)_Pnode;
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.eo.const_iterator* bfj(std.eo.const_iterator* c, ButtonDefStruct* _Ptr)
+    {
+        *(int*)c = (int)_Ptr;
+        return c;
+    }
+
+    public static ButtonDefStruct* bfk(std.eo.const_iterator* c)
+    {
+        return (ButtonDefStruct*)(*(int*)c);
+    }
+    
+    [SpecialName]
+    public static std.eo.iterator* bfl(std.eo.iterator* c, ButtonDefStruct* _Ptr)
+    {
+        *(int*)c = (int)_Ptr;
+        return c;
+    }
+
+    /// <summary>
+    /// Steps by whole 296-byte elements.
+    /// </summary>
+    public static std.eo.iterator* bfm(std.eo.iterator* c, int _Off)
+    {
+        *(int*)c = *(int*)c + _Off * 296;
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.dq.const_iterator* bfo(std.dq.const_iterator* c, MotherBoard.DEVICE_INFO* _Ptr)
+    {
+        *(int*)c = (int)_Ptr;
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.dr.const_iterator* bfp(std.dr.const_iterator* c, Fan* _Ptr)
+    {
+        *(int*)c = (int)_Ptr;
+        return c;
+    }
+    
+    [SpecialName]
+    public static std.ds.const_iterator* bfq(std.ds.const_iterator* c, TempZone* _Ptr)
+    {
+        *(int*)c = (int)_Ptr;
+        return c;
+    }
+
+    public static sbyte bfu(std.ip* c)
+    {
+        return *(sbyte*)((nint)c + 12);
+    }
+
+    public static sbyte bfv(std.ip* c)
+    {
+        return *(sbyte*)((nint)c + 13);
+    }
+
+    /// <summary>
+    /// d is treated as raw storage. It is set to an empty inline string (capacity 15, size 0,
+    /// terminator at +4) without releasing anything it held, and only then is the C string read
+    /// from +8 assigned.
+    /// </summary>
+    public static std.f* bfw(std.ip* c, std.f* d)
+    {
+        int h;
+        uint i;
+        h = *(int*)((nint)c + 8);
+        *(int*)((nint)d + 24) = 15;
+        *(int*)((nint)d + 20) = 0;
+        *(sbyte*)((nint)d + 4) = 0;
+        i = strlen((sbyte*)h);
+        avm(d, (sbyte*)h, i);
+        return d;
+    }
+
+    /// <summary>
+    /// Same as bfw but reads the string pointer at +16; bfy reads it at +20.
+    /// </summary>
+    public static std.f* bfx(std.ip* c, std.f* d)
+    {
+        int h;
+        uint i;
+        h = *(int*)((nint)c + 16);
+        *(int*)((nint)d + 24) = 15;
+        *(int*)((nint)d + 20) = 0;
+        *(sbyte*)((nint)d + 4) = 0;
+        i = strlen((sbyte*)h);
+        avm(d, (sbyte*)h, i);
+        return d;
+    }
+
+    public static std.f* bfy(std.ip* c, std.f* d)
+    {
+        int h;
+        uint i;
+        h = *(int*)((nint)c + 20);
+        *(int*)((nint)d + 24) = 15;
+        *(int*)((nint)d + 20) = 0;
+        *(sbyte*)((nint)d + 4) = 0;
+        i = strlen((sbyte*)h);
+        avm(d, (sbyte*)h, i);
+        return d;
+    }
+
+    public static uint bgb(std.f* c)
+    {
+        return 4294967294u;
+    }
+
+    /// <summary>
+    /// True only when _Ptr points into the current contents, from the data start up to but not
+    /// including data + size, with size read at +20. Both bounds come from the heap pointer when
+    /// capacity is 16 or more, and from the inline buffer otherwise.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool bgd(std.f* c, sbyte* _Ptr)
+    {
+        std.f* d;
+        int h, i;
+        uint p = (uint)(*(int*)((nint)c + 24));
+        if (16u <= p)
+        {
+            d = (std.f*)((nint)c + 4);
+            i = *(int*)d;
+        }
+        else
+        {
+            d = (std.f*)((nint)c + 4);
+            i = (int)d;
+        }
+        if (!((nuint)(nint)_Ptr < (uint)i))
+        {
+            if (16u <= p)
+            {
+                h = *(int*)d;
+            }
+            else
+            {
+                h = (int)d;
+            }
+            if (!((uint)(*(int*)((nint)c + 20) + h) <= (nuint)(nint)_Ptr))
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Stores the addresses of the caller's pointer and count slots, not their values. The get
+    /// slots go to +16, +32 and +48, and the put slots to +20, +36 and +52.
+    /// </summary>
+    public static void bbo(std.ga* c, sbyte** _Gf, sbyte** _Gn, int* _Gc, sbyte** _Pf, sbyte** _Pn, int* _Pc)
+    {
+        *(int*)((nint)c + 16) = (int)_Gf;
+        *(int*)((nint)c + 20) = (int)_Pf;
+        *(int*)((nint)c + 32) = (int)_Gn;
+        *(int*)((nint)c + 36) = (int)_Pn;
+        *(int*)((nint)c + 48) = (int)_Gc;
+        *(int*)((nint)c + 52) = (int)_Pc;
+    }
+
+    public static uint bgg(std.u* c)
+    {
+        return 2147483646u;
+    }
+}
