@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
@@ -159,6 +160,36 @@ unsafe partial class Module
         delete((void*)(*(int*)((nint)c + 4)));
         *(int*)((nint)c + 4) = 0;
     }
+
+    /// <summary>
+    /// The head node: one node from the list's node allocator, both links pointing at itself.
+    /// </summary>
+    public static int azh(std.eq* c)
+    {
+        std.ii._Node* d = bdx((std.jn*)c, 1u);
+        bdy((std.jo*)c, azg(d), &d);
+        bdy((std.jo*)c, bds(d), &d);
+        return (int)d;
+    }
+
+    /// <summary>
+    /// Frees every node after the head; the head then links to itself and the count at +8
+    /// is 0.
+    /// </summary>
+    public static void bdu(std.eq* c)
+    {
+        int d = *(int*)((nint)c + 4);
+        int h = *(int*)azg((std.ii._Node*)d);
+        *(int*)azg((std.ii._Node*)d) = d;
+        *(int*)bds((std.ii._Node*)d) = d;
+        *(int*)((nint)c + 8) = 0;
+        while (h != d)
+        {
+            int i = *(int*)azg((std.ii._Node*)h);
+            bdw((std.jn*)c, (std.ii._Node*)h, 1u);
+            h = i;
+        }
+    }
     
     [SpecialName]
     public static std.ij* azj(std.ij* c, std.hf* _Al)
@@ -188,6 +219,29 @@ unsafe partial class Module
         bec(c);
         delete((void*)(*(int*)((nint)c + 4)));
         *(int*)((nint)c + 4) = 0;
+    }
+
+    public static int azm(std.ep* c)
+    {
+        std.ik._Node* d = bef((std.jq*)c, 1u);
+        beg((std.jr*)c, azl(d), &d);
+        beg((std.jr*)c, bea(d), &d);
+        return (int)d;
+    }
+
+    public static void bec(std.ep* c)
+    {
+        int d = *(int*)((nint)c + 4);
+        int h = *(int*)azl((std.ik._Node*)d);
+        *(int*)azl((std.ik._Node*)d) = d;
+        *(int*)bea((std.ik._Node*)d) = d;
+        *(int*)((nint)c + 8) = 0;
+        while (h != d)
+        {
+            int i = *(int*)azl((std.ik._Node*)h);
+            bee((std.jq*)c, (std.ik._Node*)h, 1u);
+            h = i;
+        }
     }
     
     [SpecialName]
@@ -262,6 +316,33 @@ unsafe partial class Module
         beo(c);
         delete((void*)(*(int*)((nint)c + 4)));
         *(int*)((nint)c + 4) = 0;
+    }
+
+    public static int azy(std.er* c)
+    {
+        std.im._Node* d = bes((std.jt*)c, 1u);
+        bet((std.ju*)c, azw(d), &d);
+        bet((std.ju*)c, bem(d), &d);
+        return (int)d;
+    }
+
+    /// <summary>
+    /// As bdu, each node's string destroyed before the node is freed.
+    /// </summary>
+    public static void beo(std.er* c)
+    {
+        int d = *(int*)((nint)c + 4);
+        int h = *(int*)azw((std.im._Node*)d);
+        *(int*)azw((std.im._Node*)d) = d;
+        *(int*)bem((std.im._Node*)d) = d;
+        *(int*)((nint)c + 8) = 0;
+        while (h != d)
+        {
+            int i = *(int*)azw((std.im._Node*)h);
+            avi(ben((std.im._Node*)h), 0u);
+            ber((std.jt*)c, (std.im._Node*)h, 1u);
+            h = i;
+        }
     }
     
     [SpecialName]
@@ -468,6 +549,14 @@ unsafe partial class Module
         bqu((std._Mutex*)((nint)c + 4));
     }
 
+    /// <summary>
+    /// Widens a char for a char stream: the char itself.
+    /// </summary>
+    public static sbyte bge(std.fz* c, sbyte _Byte)
+    {
+        return _Byte;
+    }
+
     public static uint bbq(std.u* c)
     {
         return (uint)(*(int*)((nint)c + 20));
@@ -505,6 +594,11 @@ unsafe partial class Module
     {
         return c;
     }
+
+    /// <summary>
+    /// The initial conversion state that bbv and awo store.
+    /// </summary>
+    public static int vz;
 
     /// <summary>
     /// Only _Which 1 sets the flag at +84. bbo runs first to reset the pointer slots. When a FILE
@@ -548,6 +642,14 @@ unsafe partial class Module
         return 71582788u;
     }
 
+    /// <summary>
+    /// The "too long" error of the vector: it throws, so its caller does not go on.
+    /// </summary>
+    public static void bby(std.ae* c)
+    {
+        throw new InvalidOperationException("vector<T> too long");
+    }
+
     public static XmlAttribute* bbz(std.gk* c, uint _Count)
     {
         return (XmlAttribute*)@new(_Count * 60u);
@@ -560,6 +662,11 @@ unsafe partial class Module
     public static uint bca(std.af* c)
     {
         return 32537631u;
+    }
+
+    public static void bcc(std.af* c)
+    {
+        throw new InvalidOperationException("vector<T> too long");
     }
 
     public static void bcb(std.af* c, XmlObject* _First, XmlObject* _Last)
@@ -689,6 +796,11 @@ unsafe partial class Module
         return 14510024u;
     }
 
+    public static void bcz(std.eo* c)
+    {
+        throw new InvalidOperationException("vector<T> too long");
+    }
+
     public static void bcx(std.eo* c, ButtonDefStruct* _First, ButtonDefStruct* _Last)
     {
         std._Nonscalar_ptr_iterator_tag d, h;
@@ -714,6 +826,11 @@ unsafe partial class Module
         return 27531841u;
     }
 
+    public static void bdf(std.dq* c)
+    {
+        throw new InvalidOperationException("vector<T> too long");
+    }
+
     public static void bde(std.dq* c, MotherBoard.DEVICE_INFO* _First, MotherBoard.DEVICE_INFO* _Last)
     {
         std._Nonscalar_ptr_iterator_tag d, h;
@@ -736,11 +853,23 @@ unsafe partial class Module
         return 15561475u;
     }
 
+    public static void bdk(std.dr* c)
+    {
+        throw new InvalidOperationException("vector<T> too long");
+    }
+
     public static void bdj(std.dr* c, Fan* _First, Fan* _Last)
     {
         std._Nonscalar_ptr_iterator_tag d, h;
         d = h;
         bjc(_First, _Last, (std.hd*)c, d);
+    }
+
+    /// <summary>
+    /// Destroys the records from _First to _Last. They hold nothing to release.
+    /// </summary>
+    public static void bjc(Fan* _First, Fan* _Last, std.hd* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    {
     }
 
     public static void bdl(std.hd* c, Fan* _Ptr, uint __unnamed001)
@@ -758,11 +887,20 @@ unsafe partial class Module
         return 20259279u;
     }
 
+    public static void bdp(std.ds* c)
+    {
+        throw new InvalidOperationException("vector<T> too long");
+    }
+
     public static void bdo(std.ds* c, TempZone* _First, TempZone* _Last)
     {
         std._Nonscalar_ptr_iterator_tag d, h;
         d = h;
         bje(_First, _Last, (std.he*)c, d);
+    }
+
+    public static void bje(TempZone* _First, TempZone* _Last, std.he* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    {
     }
 
     public static void bdq(std.he* c, TempZone* _Ptr, uint __unnamed001)
@@ -1213,6 +1351,21 @@ unsafe partial class Module
             }
         }
         return false;
+    }
+
+    /// <summary>
+    /// Empties the buffer's own pointer and count fields (+8, +12, +24, +28, +40, +44) and hands
+    /// their addresses to the seven-argument bbo.
+    /// </summary>
+    public static void bbo(std.ga* c)
+    {
+        *(int*)((nint)c + 8) = 0;
+        *(int*)((nint)c + 12) = 0;
+        *(int*)((nint)c + 24) = 0;
+        *(int*)((nint)c + 28) = 0;
+        *(int*)((nint)c + 40) = 0;
+        *(int*)((nint)c + 44) = 0;
+        bbo(c, (sbyte**)((nint)c + 8), (sbyte**)((nint)c + 24), (int*)((nint)c + 40), (sbyte**)((nint)c + 12), (sbyte**)((nint)c + 28), (int*)((nint)c + 44));
     }
 
     /// <summary>

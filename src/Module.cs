@@ -235,7 +235,7 @@ internal partial class Module
 		if (first != 0)
 		{
 			std._Nonscalar_ptr_iterator_tag _Iter_cat_base = default(std._Nonscalar_ptr_iterator_tag);
-			biv(first, *(int*)((nint)self + 8), (std.ha*)self, _Iter_cat_base);
+			biv((ButtonDefStruct*)first, (ButtonDefStruct*)(*(int*)((nint)self + 8)), (std.ha*)self, _Iter_cat_base);
 			delete(*(int*)((nint)self + 4));
 		}
 		*(int*)((nint)self + 4) = 0;
@@ -595,6 +595,78 @@ internal partial class Module
 		return avm(self, _Ptr, nCount);
 	}
 
+	/// <summary>
+	/// Assigns _Count characters from _Ptr. A pointer into the string itself is assigned as a
+	/// part of it.
+	/// </summary>
+	public unsafe static std.f* avm(std.f* self, sbyte* _Ptr, uint _Count)
+	{
+		if (bgd(self, _Ptr))
+		{
+			return avm(self, self, (uint)(_Ptr - avq(self)), _Count);
+		}
+		Grow(self, _Count, 15u, 1u);
+		Buffer.MemoryCopy(_Ptr, avq(self), _Count, _Count);
+		*(int*)((nint)self + 20) = (int)_Count;
+		*(sbyte*)((nint)avq(self) + (int)_Count) = 0;
+		return self;
+	}
+
+	/// <summary>
+	/// Assigns the part of _Right from _Roff, at most _Count characters. An offset past its length
+	/// goes to brb. _Right may be the string itself.
+	/// </summary>
+	public unsafe static std.f* avm(std.f* self, std.f* _Right, uint _Roff, uint _Count)
+	{
+		if ((uint)(*(int*)((nint)_Right + 20)) < _Roff)
+		{
+			brb((std._String_base*)_Right);
+		}
+		uint remaining = (uint)(*(int*)((nint)_Right + 20)) - _Roff;
+		if (remaining < _Count)
+		{
+			_Count = remaining;
+		}
+		if (self != _Right)
+		{
+			return avm(self, (sbyte*)((nint)avq(_Right) + (int)_Roff), _Count);
+		}
+		// A part of itself fits where it is; the copy may overlap.
+		Buffer.MemoryCopy((void*)((nint)avq(self) + (int)_Roff), avq(self), _Count, _Count);
+		*(int*)((nint)self + 20) = (int)_Count;
+		*(sbyte*)((nint)avq(self) + (int)_Count) = 0;
+		return self;
+	}
+
+	public unsafe static std.f* avm(std.f* self, uint _Count, sbyte _Ch)
+	{
+		Grow(self, _Count, 15u, 1u);
+		NativeMemory.Fill(avq(self), _Count, (byte)_Ch);
+		*(int*)((nint)self + 20) = (int)_Count;
+		*(sbyte*)((nint)avq(self) + (int)_Count) = 0;
+		return self;
+	}
+
+	/// <summary>
+	/// Makes room for _Count units in a string whose inline buffer holds _Inline of _Size bytes
+	/// each: past the capacity at +24, a heap block of (_Count | _Inline) + 1 units goes to +4 and
+	/// the old heap block is freed. The text is not kept.
+	/// </summary>
+	private unsafe static void Grow(void* self, uint _Count, uint _Inline, uint _Size)
+	{
+		uint capacity = (uint)(*(int*)((nint)self + 24));
+		if (capacity < _Count)
+		{
+			int block = @new(((_Count | _Inline) + 1) * _Size);
+			if (capacity > _Inline)
+			{
+				delete(*(int*)((nint)self + 4));
+			}
+			*(int*)((nint)self + 4) = block;
+			*(int*)((nint)self + 24) = (int)(_Count | _Inline);
+		}
+	}
+
 	public unsafe static std.f.iterator* avo(std.f* self, std.f.iterator* result)
 	{
 		*(int*)result = ((uint)(*(int*)((nint)self + 24)) >= 16) ? (*(int*)((nint)self + 4)) : (int)((nint)self + 4);
@@ -688,6 +760,35 @@ internal partial class Module
 		return awg(self, _Ptr, nCount);
 	}
 
+	/// <summary>
+	/// The wide avm: the part of _Right from _Roff, at most _Count units; _Right may be the string
+	/// itself.
+	/// </summary>
+	public unsafe static std.u* awg(std.u* self, std.u* _Right, uint _Roff, uint _Count)
+	{
+		if ((uint)(*(int*)((nint)_Right + 20)) < _Roff)
+		{
+			brb((std._String_base*)_Right);
+		}
+		uint remaining = (uint)(*(int*)((nint)_Right + 20)) - _Roff;
+		if (remaining < _Count)
+		{
+			_Count = remaining;
+		}
+		return awg(self, (ushort*)((nint)aqm(_Right) + (int)(_Roff * 2)), _Count);
+	}
+
+	public unsafe static std.u* awg(std.u* self, ushort* _Ptr, uint _Count)
+	{
+		// Only a count past the capacity moves the text, so a part of the string itself stays in
+		// place until it is copied; the copy may overlap.
+		Grow(self, _Count, 7u, 2u);
+		Buffer.MemoryCopy(_Ptr, aqm(self), _Count * 2, _Count * 2);
+		*(int*)((nint)self + 20) = (int)_Count;
+		*(ushort*)((nint)aqm(self) + (int)(_Count * 2)) = 0;
+		return self;
+	}
+
 	public unsafe static ushort* awi(std.u* self)
 	{
 		return (ushort*)(((uint)(*(int*)((nint)self + 24)) >= 8) ? (nint)(*(int*)((nint)self + 4)) : ((nint)self + 4));
@@ -715,6 +816,37 @@ internal partial class Module
 	public unsafe static std.hh* awl(std.hh* self)
 	{
 		return self;
+	}
+
+	/// <summary>
+	/// Ends writing: true when no converter is held at +60 or nothing was written (+76); else what
+	/// the converter's unshift says, where 3 means nothing is left to write.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe static bool awp(std.gf* self)
+	{
+		if (*(int*)((nint)self + 60) == 0 || *(sbyte*)((nint)self + 76) == 0)
+		{
+			return true;
+		}
+		sbyte* next;
+		return bay((std.ht*)(*(int*)((nint)self + 60)), (int*)((nint)self + 80), null, null, &next) == 3;
+	}
+
+	/// <summary>
+	/// Keeps the converter at +60 only when it converts. One that answers 3, no conversion, as the
+	/// char converter does, is not kept; a kept one resets the buffer.
+	/// </summary>
+	public unsafe static void awq(std.gf* self, std.ht* _Newcvt)
+	{
+		sbyte* next;
+		if (bay(_Newcvt, (int*)((nint)self + 80), null, null, &next) == 3)
+		{
+			*(int*)((nint)self + 60) = 0;
+			return;
+		}
+		*(int*)((nint)self + 60) = (int)_Newcvt;
+		bbo((std.ga*)self);
 	}
 
 	public unsafe static std.gf* awo(std.gf* self)
@@ -768,13 +900,20 @@ internal partial class Module
 		bih(_First, _Last, (std.gk*)self, _Iter_cat_base);
 	}
 
+	/// <summary>
+	/// Destroys the records from _First to _Last. They hold nothing to release.
+	/// </summary>
+	public unsafe static void bih(XmlAttribute* _First, XmlAttribute* _Last, std.gk* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	{
+	}
+
 	public unsafe static void awt(std.ae* self)
 	{
 		uint first = (uint)(*(int*)((nint)self + 4));
 		if (first != 0)
 		{
 			std._Nonscalar_ptr_iterator_tag _Iter_cat_base = default(std._Nonscalar_ptr_iterator_tag);
-			bih(first, *(int*)((nint)self + 8), (std.gk*)self, _Iter_cat_base);
+			bih((XmlAttribute*)first, (XmlAttribute*)(*(int*)((nint)self + 8)), (std.gk*)self, _Iter_cat_base);
 			delete(*(int*)((nint)self + 4));
 		}
 		*(int*)((nint)self + 4) = 0;
@@ -829,12 +968,16 @@ internal partial class Module
 		if (first != 0)
 		{
 			std._Nonscalar_ptr_iterator_tag _Iter_cat_base = default(std._Nonscalar_ptr_iterator_tag);
-			bil(first, *(int*)((nint)self + 8), (std.gl*)self, _Iter_cat_base);
+			bil((XmlObject*)first, (XmlObject*)(*(int*)((nint)self + 8)), (std.gl*)self, _Iter_cat_base);
 			delete(*(int*)((nint)self + 4));
 		}
 		*(int*)((nint)self + 4) = 0;
 		*(int*)((nint)self + 8) = 0;
 		*(int*)((nint)self + 12) = 0;
+	}
+
+	public unsafe static void bil(XmlObject* _First, XmlObject* _Last, std.gl* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	{
 	}
 
 	[SpecialName]
@@ -892,6 +1035,35 @@ internal partial class Module
 		*(int*)((nint)self + 4) = 0;
 	}
 
+	/// <summary>
+	/// The head node: one node from the list's node allocator, both links pointing at itself.
+	/// </summary>
+	public unsafe static int axi(std.gn* self)
+	{
+		std.hw._Node* node = bcl((std.jh*)self, 1u);
+		bcm((std.ji*)self, bcg(node), &node);
+		bcm((std.ji*)self, bch(node), &node);
+		return (int)node;
+	}
+
+	/// <summary>
+	/// Frees every node after the head; the head then links to itself and the count at +8 is 0.
+	/// </summary>
+	public unsafe static void bci(std.gn* self)
+	{
+		int head = *(int*)((nint)self + 4);
+		int node = *(int*)bcg((std.hw._Node*)head);
+		*(int*)bcg((std.hw._Node*)head) = head;
+		*(int*)bch((std.hw._Node*)head) = head;
+		*(int*)((nint)self + 8) = 0;
+		while (node != head)
+		{
+			int next = *(int*)bcg((std.hw._Node*)node);
+			bck((std.jh*)self, (std.hw._Node*)node, 1u);
+			node = next;
+		}
+	}
+
 	[SpecialName]
 	public unsafe static std.hx* axk(std.hx* self, std.gm* _Al)
 	{
@@ -915,6 +1087,29 @@ internal partial class Module
 		bcq(self);
 		delete(*(int*)((nint)self + 4));
 		*(int*)((nint)self + 4) = 0;
+	}
+
+	public unsafe static int axo(std.gp* self)
+	{
+		std.hy._Node* node = bct((std.jk*)self, 1u);
+		bcu((std.jl*)self, bco(node), &node);
+		bcu((std.jl*)self, bcp(node), &node);
+		return (int)node;
+	}
+
+	public unsafe static void bcq(std.gp* self)
+	{
+		int head = *(int*)((nint)self + 4);
+		int node = *(int*)bco((std.hy._Node*)head);
+		*(int*)bco((std.hy._Node*)head) = head;
+		*(int*)bcp((std.hy._Node*)head) = head;
+		*(int*)((nint)self + 8) = 0;
+		while (node != head)
+		{
+			int next = *(int*)bco((std.hy._Node*)node);
+			bcs((std.jk*)self, (std.hy._Node*)node, 1u);
+			node = next;
+		}
 	}
 
 	[SpecialName]
@@ -994,12 +1189,16 @@ internal partial class Module
 		if (first != 0)
 		{
 			std._Nonscalar_ptr_iterator_tag _Iter_cat_base = default(std._Nonscalar_ptr_iterator_tag);
-			biv(first, *(int*)((nint)self + 8), (std.ha*)self, _Iter_cat_base);
+			biv((ButtonDefStruct*)first, (ButtonDefStruct*)(*(int*)((nint)self + 8)), (std.ha*)self, _Iter_cat_base);
 			delete(*(int*)((nint)self + 4));
 		}
 		*(int*)((nint)self + 4) = 0;
 		*(int*)((nint)self + 8) = 0;
 		*(int*)((nint)self + 12) = 0;
+	}
+
+	public unsafe static void biv(ButtonDefStruct* _First, ButtonDefStruct* _Last, std.ha* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	{
 	}
 
 	public unsafe static ButtonDefStruct* ayf(std.eo* self, ButtonDefStruct* _Ptr, uint _Count, ButtonDefStruct* _Val)
@@ -1009,6 +1208,18 @@ internal partial class Module
 		// The return value points one past the last filled element. For _Count 3 that is _Ptr +
 		// 888 bytes.
 		return (ButtonDefStruct*)((int)(_Count * 296u) + (nint)_Ptr);
+	}
+
+	/// <summary>
+	/// Fills _Count records from _Ptr with copies of *_Val.
+	/// </summary>
+	public unsafe static void bls(ButtonDefStruct* _Ptr, uint _Count, ButtonDefStruct* _Val, std.ha* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	{
+		for (; _Count != 0; _Count--)
+		{
+			Buffer.MemoryCopy(_Val, _Ptr, 296, 296);
+			_Ptr = (ButtonDefStruct*)((nint)_Ptr + 296);
+		}
 	}
 
 	[SpecialName]
@@ -1090,12 +1301,16 @@ internal partial class Module
 		if (first != 0)
 		{
 			std._Nonscalar_ptr_iterator_tag _Iter_cat_base = default(std._Nonscalar_ptr_iterator_tag);
-			bja(first, *(int*)((nint)self + 8), (std.hc*)self, _Iter_cat_base);
+			bja((MotherBoard.DEVICE_INFO*)first, (MotherBoard.DEVICE_INFO*)(*(int*)((nint)self + 8)), (std.hc*)self, _Iter_cat_base);
 			delete(*(int*)((nint)self + 4));
 		}
 		*(int*)((nint)self + 4) = 0;
 		*(int*)((nint)self + 8) = 0;
 		*(int*)((nint)self + 12) = 0;
+	}
+
+	public unsafe static void bja(MotherBoard.DEVICE_INFO* _First, MotherBoard.DEVICE_INFO* _Last, std.hc* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	{
 	}
 
 	[SpecialName]
