@@ -11,293 +11,151 @@ namespace std
 	[NativeCppClass]
 	internal struct f
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct iterator
-		{
-		}
-
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct const_iterator
-		{
-		}
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct iterator { }
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct const_iterator { }
 	}
 
-	[StructLayout(LayoutKind.Sequential, Size = 28)]
-	[NativeCppClass]
-	internal struct u
-	{
-	}
+	[StructLayout(LayoutKind.Sequential, Size = 28)] [NativeCppClass] internal struct u { }
 
 	// Vectors: first at +4, last at +8, end at +12.
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct ae
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct const_iterator
-		{
-		}
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct const_iterator { }
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct af
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct iterator
-		{
-		}
-
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct const_iterator
-		{
-		}
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct iterator { }
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct const_iterator { }
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct eo
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct iterator
-		{
-		}
-
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct const_iterator
-		{
-		}
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct iterator { }
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct const_iterator { }
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct dq
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct const_iterator
-		{
-		}
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct const_iterator { }
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct dr
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct const_iterator
-		{
-		}
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct const_iterator { }
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct ds
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct const_iterator
-		{
-		}
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct const_iterator { }
 	}
 
 	// Lists: head node at +4, count at +8.
-	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	[NativeCppClass]
-	internal struct gn
-	{
-	}
+	[StructLayout(LayoutKind.Sequential, Size = 12)] [NativeCppClass] internal struct gn { }
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
 	[NativeCppClass]
 	internal struct gp
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct iterator
-		{
-		}
-
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct const_iterator
-		{
-		}
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct iterator { }
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct const_iterator { }
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
 	[NativeCppClass]
 	internal struct eq
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct iterator
-		{
-		}
-
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct const_iterator
-		{
-		}
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct iterator { }
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct const_iterator { }
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
 	[NativeCppClass]
 	internal struct ep
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct iterator
-		{
-		}
-
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct const_iterator
-		{
-		}
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct iterator { }
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct const_iterator { }
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
 	[NativeCppClass]
 	internal struct er
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct iterator
-		{
-		}
-
-		[StructLayout(LayoutKind.Sequential, Size = 4)]
-		[NativeCppClass]
-		internal struct const_iterator
-		{
-		}
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct iterator { }
+		[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct const_iterator { }
 	}
 
 	// List nodes: next link at +0, previous link at +4, value from +8.
 	[NativeCppClass]
 	internal struct hw
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 204)]
-		[NativeCppClass]
-		internal struct _Node
-		{
-		}
+		[StructLayout(LayoutKind.Sequential, Size = 204)] [NativeCppClass] internal struct _Node { }
 	}
 
 	[NativeCppClass]
 	internal struct hy
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 104)]
-		[NativeCppClass]
-		internal struct _Node
-		{
-		}
+		[StructLayout(LayoutKind.Sequential, Size = 104)] [NativeCppClass] internal struct _Node { }
 	}
 
 	[NativeCppClass]
 	internal struct ii
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 160)]
-		[NativeCppClass]
-		internal struct _Node
-		{
-		}
+		[StructLayout(LayoutKind.Sequential, Size = 160)] [NativeCppClass] internal struct _Node { }
 	}
 
 	[NativeCppClass]
 	internal struct ik
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 88)]
-		[NativeCppClass]
-		internal struct _Node
-		{
-		}
+		[StructLayout(LayoutKind.Sequential, Size = 88)] [NativeCppClass] internal struct _Node { }
 	}
 
 	[NativeCppClass]
 	internal struct im
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 36)]
-		[NativeCppClass]
-		internal struct _Node
-		{
-		}
+		[StructLayout(LayoutKind.Sequential, Size = 36)] [NativeCppClass] internal struct _Node { }
 	}
 
 	// Streams: the state at +8 and exception mask at +12; a stream buffer at +40, its tie at +44
 	// and fill at +48.
-	[StructLayout(LayoutKind.Sequential, Size = 40)]
-	[NativeCppClass]
-	internal struct ios_base
-	{
-	}
+	[StructLayout(LayoutKind.Sequential, Size = 40)] [NativeCppClass] internal struct ios_base { }
 
-	[StructLayout(LayoutKind.Sequential, Size = 52)]
-	[NativeCppClass]
-	internal struct fz
-	{
-	}
+	[StructLayout(LayoutKind.Sequential, Size = 52)] [NativeCppClass] internal struct fz { }
 
 	// A stream buffer: its mutex at +4 and the addresses of its get and put slots from +16.
-	[StructLayout(LayoutKind.Sequential, Size = 56)]
-	[NativeCppClass]
-	internal struct ga
-	{
-	}
+	[StructLayout(LayoutKind.Sequential, Size = 56)] [NativeCppClass] internal struct ga { }
 
 	// A file stream buffer: a converter at +60, the FILE at +88.
-	[StructLayout(LayoutKind.Sequential, Size = 92)]
-	[NativeCppClass]
-	internal struct gf
-	{
-	}
+	[StructLayout(LayoutKind.Sequential, Size = 92)] [NativeCppClass] internal struct gf { }
 
 	[NativeCppClass]
 	internal struct q
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 8)]
-		[NativeCppClass]
-		internal struct sentry
-		{
-		}
+		[StructLayout(LayoutKind.Sequential, Size = 8)] [NativeCppClass] internal struct sentry { }
 	}
 
-	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	[NativeCppClass]
-	internal struct fx
-	{
-	}
+	[StructLayout(LayoutKind.Sequential, Size = 8)] [NativeCppClass] internal struct fx { }
 
 	// numpunct: grouping at +8, the decimal point and thousands separator at +12 and +13, the
 	// false and true names at +16 and +20.
-	[StructLayout(LayoutKind.Sequential, Size = 24)]
-	[NativeCppClass]
-	internal struct ip
-	{
-	}
+	[StructLayout(LayoutKind.Sequential, Size = 24)] [NativeCppClass] internal struct ip { }
 
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	[NativeCppClass]
-	internal struct _Mutex
-	{
-	}
+	[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct _Mutex { }
 
 	// No fields: the code reads a local of it that it never assigns.
-	[NativeCppClass]
-	internal struct _Nonscalar_ptr_iterator_tag
-	{
-	}
+	[NativeCppClass] internal struct _Nonscalar_ptr_iterator_tag { }
 
 	[NativeCppClass] internal struct _String_base { }
 	[NativeCppClass] internal struct locale { }
@@ -351,11 +209,7 @@ namespace std
 namespace ATL
 {
 	// CSimpleArray of wide characters: the buffer at +0, size at +4, allocated size at +8.
-	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	[NativeCppClass]
-	internal struct gt
-	{
-	}
+	[StructLayout(LayoutKind.Sequential, Size = 12)] [NativeCppClass] internal struct gt { }
 
 	// CComPtr and CComQIPtr: the interface pointer at +0.
 	[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct dn { }
@@ -403,9 +257,5 @@ namespace ATL
 [NativeCppClass]
 internal struct MotherBoard
 {
-	[StructLayout(LayoutKind.Sequential, Size = 156)]
-	[NativeCppClass]
-	internal struct DEVICE_INFO
-	{
-	}
+	[StructLayout(LayoutKind.Sequential, Size = 156)] [NativeCppClass] internal struct DEVICE_INFO { }
 }

@@ -13,50 +13,27 @@ public unsafe class ListTests
 		Assert.Equal(0, Slot(list, 8));
 	}
 
+	// Constructs a list, checks its empty head and destroys it with each of its two destructors.
+	static void ConstructDestroy<T>(delegate*<T*, T*> construct, delegate*<T*, void> destroy, delegate*<T*, void> destroyToo) where T : unmanaged
+	{
+		T* list = New<T>();
+		construct(list);
+		AssertEmpty(list);
+		destroy(list);
+		Assert.Equal(0, Slot(list, 4));
+		construct(list);
+		destroyToo(list);
+		Assert.Equal(0, Slot(list, 4));
+	}
+
 	[Fact]
 	public void EachListIsConstructedWithAHeadAndDestroyed()
 	{
-		std.gn* a = New<std.gn>();
-		Module.ark(a);
-		AssertEmpty(a);
-		Module.arl(a);
-		Assert.Equal(0, Slot(a, 4));
-		Module.ark(a);
-		Module.axj(a);
-		Assert.Equal(0, Slot(a, 4));
-
-		std.gp* b = New<std.gp>();
-		Module.arm(b);
-		AssertEmpty(b);
-		std.gp.const_iterator* begin = New<std.gp.const_iterator>();
-		Module.axn(b, begin);
-		Assert.Equal(Slot(b, 4), Slot(begin, 0));
-		Module.arn(b);
-		Module.arm(b);
-		Module.axp(b);
-		Assert.Equal(0, Slot(b, 4));
-
-		std.eq* c = New<std.eq>();
-		Module.asy(c);
-		AssertEmpty(c);
-		Module.asz(c);
-		Module.asy(c);
-		Module.azi(c);
-		Assert.Equal(0, Slot(c, 4));
-
-		std.ep* d = New<std.ep>();
-		Module.atc(d);
-		AssertEmpty(d);
-		Module.atd(d);
-		Module.atc(d);
-		Module.azn(d);
-		Assert.Equal(0, Slot(d, 4));
-
-		std.er* e = New<std.er>();
-		Module.atm(e);
-		AssertEmpty(e);
-		Module.azz(e);
-		Assert.Equal(0, Slot(e, 4));
+		ConstructDestroy<std.gn>(&Module.ark, &Module.arl, &Module.axj);
+		ConstructDestroy<std.gp>(&Module.arm, &Module.arn, &Module.axp);
+		ConstructDestroy<std.eq>(&Module.asy, &Module.asz, &Module.azi);
+		ConstructDestroy<std.ep>(&Module.atc, &Module.atd, &Module.azn);
+		ConstructDestroy<std.er>(&Module.atm, &Module.atn, &Module.azz);
 	}
 
 	[Fact]

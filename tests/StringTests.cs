@@ -5,6 +5,15 @@ using static Native;
 // J1 narrow strings (std.f) and J2 wide strings (std.u).
 public unsafe class StringTests
 {
+	// A string made empty by apf, then assigned the text.
+	static std.f* Made(string text)
+	{
+		std.f* s = New<std.f>();
+		Module.apf(s, 0u, (sbyte)'x');
+		Module.avm(s, CString(text));
+		return s;
+	}
+
 	static string Text(std.f* s)
 	{
 		Assert.Equal(0, Module.avq(s)[Slot(s, 20)]);
@@ -39,9 +48,7 @@ public unsafe class StringTests
 	[Fact]
 	public void AssignmentCrossesTheInlineLimit()
 	{
-		std.f* s = New<std.f>();
-		Module.apf(s, 0u, (sbyte)'x');
-		Module.avm(s, CString("short"));
+		std.f* s = Made("short");
 		Assert.Equal("short", Text(s));
 		Assert.True(Module.avq(s) == (sbyte*)((nint)s + 4));
 		Module.avm(s, CString("a text of more than fifteen"));
@@ -58,9 +65,7 @@ public unsafe class StringTests
 	[Fact]
 	public void AssignmentFromInsideItselfTakesAPart()
 	{
-		std.f* s = New<std.f>();
-		Module.apf(s, 0u, (sbyte)'x');
-		Module.avm(s, CString("0123456789abcdefghij"));
+		std.f* s = Made("0123456789abcdefghij");
 		Module.avm(s, Module.avq(s) + 4, 6u);
 		Assert.Equal("456789", Text(s));
 		Module.avm(s, s, 2u, uint.MaxValue);
@@ -71,9 +76,7 @@ public unsafe class StringTests
 	[Fact]
 	public void CompareOrdersByBytesThenLength()
 	{
-		std.f* s = New<std.f>();
-		Module.apf(s, 0u, (sbyte)'x');
-		Module.avm(s, CString("abc"));
+		std.f* s = Made("abc");
 		Assert.Equal(0, Module.apo(s, 0u, 3u, CString("abc"), 3u));
 		Assert.Equal(1, Module.apo(s, 0u, 3u, CString("ab"), 2u));
 		Assert.Equal(-1, Module.apo(s, 0u, 3u, CString("abcd"), 4u));

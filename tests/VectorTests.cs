@@ -5,44 +5,50 @@ using static Native;
 // J3 record vectors: first at +4, last at +8, end at +12.
 public unsafe class VectorTests
 {
-	// Three elements of the given size in use out of a reserve of four.
-	static void UseThree(void* vector, int size)
-	{
-		Assert.Equal(Slot(vector, 4), Slot(vector, 8));
-		Assert.Equal(Slot(vector, 4) + 4 * size, Slot(vector, 12));
-		*(int*)((nint)vector + 8) += 3 * size;
-	}
-
 	static void AssertFreed(void* vector)
 	{
 		Assert.Equal(0, Slot(vector, 4) | Slot(vector, 8) | Slot(vector, 12));
 	}
 
+	// Reserves four elements of the given size, puts three in use, counts them and frees the block.
+	static void ReserveCountFree<T>(delegate*<T*, uint, bool> reserve, delegate*<T*, uint> count, delegate*<T*, void> free, int size) where T : unmanaged
+	{
+		T* vector = New<T>();
+		Assert.True(reserve(vector, 4u));
+		Assert.Equal(Slot(vector, 4), Slot(vector, 8));
+		Assert.Equal(Slot(vector, 4) + 4 * size, Slot(vector, 12));
+		*(int*)((nint)vector + 8) += 3 * size;
+		Assert.Equal(3u, count(vector));
+		free(vector);
+		AssertFreed(vector);
+		Assert.Equal(0u, count(vector));
+	}
+
 	[Fact]
 	public void EachVectorIsReservedCountedAndFreed()
 	{
-		std.ae* attributes = New<std.ae>();
-		Assert.True(Module.awr(attributes, 4u));
-		UseThree(attributes, 60);
-		Assert.Equal(3u, Module.are(attributes));
-		Module.awt(attributes);
-		AssertFreed(attributes);
+		ReserveCountFree<std.ae>(&Module.awr, &Module.are, &Module.awt, 60);
+		ReserveCountFree<std.af>(&Module.awx, &Module.ari, &Module.awy, 132);
+		ReserveCountFree<std.eo>(&Module.ayd, &Module.asi, &Module.aye, 296);
+		ReserveCountFree<std.eo>(&Module.ayd, &Module.asi, &Module.ash, 296);
+		ReserveCountFree<std.dq>(&Module.ayo, &Module.ayn, &Module.ayp, 156);
+		ReserveCountFree<std.dr>(&Module.ayv, &Module.ayu, &Module.ayw, 276);
+		ReserveCountFree<std.ds>(&Module.azc, &Module.azb, &Module.azd, 212);
+	}
 
+	[Fact]
+	public void IteratorsStepByWholeElements()
+	{
 		std.af* objects = New<std.af>();
-		Assert.True(Module.awx(objects, 4u));
-		UseThree(objects, 132);
-		Assert.Equal(3u, Module.ari(objects));
+		Module.awx(objects, 4u);
 		std.af.iterator* it = New<std.af.iterator>();
 		Module.arg(objects, it);
 		Module.bcf(it, 3);
-		Assert.Equal(Slot(objects, 8), (int)Module.axe(it));
-		Module.awy(objects);
-		AssertFreed(objects);
+		Assert.Equal(Slot(objects, 4) + 3 * 132, (int)Module.axe(it));
 
 		std.eo* buttons = New<std.eo>();
-		Assert.True(Module.ayd(buttons, 4u));
-		UseThree(buttons, 296);
-		Assert.Equal(3u, Module.asi(buttons));
+		Module.ayd(buttons, 4u);
+		*(int*)((nint)buttons + 8) += 3 * 296;
 		Assert.Equal(4u, Module.axz(buttons));
 		std.eo.iterator* first = New<std.eo.iterator>();
 		std.eo.iterator* last = New<std.eo.iterator>();
@@ -51,32 +57,6 @@ public unsafe class VectorTests
 		Module.bfm(first, 3);
 		Assert.True(Module.bbb(first) == Module.bbb(last));
 		Module.aye(buttons);
-		AssertFreed(buttons);
-		Assert.True(Module.ayd(buttons, 1u));
-		Module.ash(buttons);
-		AssertFreed(buttons);
-
-		std.dq* devices = New<std.dq>();
-		Assert.True(Module.ayo(devices, 4u));
-		UseThree(devices, 156);
-		Assert.Equal(3u, Module.ayn(devices));
-		Module.ayp(devices);
-		AssertFreed(devices);
-
-		std.dr* fans = New<std.dr>();
-		Assert.True(Module.ayv(fans, 4u));
-		UseThree(fans, 276);
-		Assert.Equal(3u, Module.ayu(fans));
-		Module.ayw(fans);
-		AssertFreed(fans);
-
-		std.ds* zones = New<std.ds>();
-		Assert.True(Module.azc(zones, 4u));
-		UseThree(zones, 212);
-		Assert.Equal(3u, Module.azb(zones));
-		Module.azd(zones);
-		AssertFreed(zones);
-		Assert.Equal(0u, Module.azb(zones));
 	}
 
 	[Fact]
