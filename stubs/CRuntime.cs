@@ -2,7 +2,6 @@
 // delete, string and memory helpers, and the FILE calls that the file stream buffer makes.
 // Every block lies below 2 GB, so that its address fits the code's 32-bit slots.
 using System;
-using System.IO;
 using System.Runtime.InteropServices;
 
 // The C runtime's FILE: _ptr at +0, _cnt at +4, _base at +8, all 32-bit slots.
@@ -26,10 +25,10 @@ internal unsafe partial class Module
 	// The next address tried; blocks are mapped one after another upwards from it.
 	private static nint heapNext = 0x10000000;
 
-	[DllImport("libc", SetLastError = true)]
+	[DllImport("libc")]
 	private static extern nint mmap(nint addr, nuint length, int prot, int flags, int fd, nint offset);
 
-	[DllImport("libc", SetLastError = true)]
+	[DllImport("libc")]
 	private static extern int munmap(nint addr, nuint length);
 
 	/// <summary>
