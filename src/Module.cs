@@ -851,10 +851,11 @@ internal partial class Module
 
 	public unsafe static std.gf* awo(std.gf* self)
 	{
-		// Fields are reset only when a file is held, awp succeeds and fclose returns 0. Any
-		// failure returns null and leaves every field as it was.
-		if (*(int*)((nint)self + 88) != 0 && awp(self) && fclose(*(int*)((nint)self + 88)) == 0)
+		// A held file is always closed and the fields reset, even when awp or fclose fails; null
+		// is returned when no file is held (fields left as they were), awp fails or fclose fails.
+		if (*(int*)((nint)self + 88) != 0)
 		{
+			bool closed = awp(self) & fclose(*(int*)((nint)self + 88)) == 0;
 			*(sbyte*)((nint)self + 84) = 0;
 			*(sbyte*)((nint)self + 76) = 0;
 			bbo((std.ga*)self);
@@ -862,7 +863,7 @@ internal partial class Module
 			*(int*)((nint)self + 80) = vz;
 			*(int*)((nint)self + 64) = vz;
 			*(int*)((nint)self + 60) = 0;
-			return self;
+			return closed ? self : null;
 		}
 		return null;
 	}
