@@ -10,11 +10,11 @@ unsafe partial class Module
     /// allocating and leaves an empty vector.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool ayv(std.dr* c, uint _Capacity)
+    public static bool ayv(std.dr* self, uint _Capacity)
     {
-        *(int*)((nint)c + 4) = 0;
-        *(int*)((nint)c + 8) = 0;
-        *(int*)((nint)c + 12) = 0;
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
+        *(int*)((nint)self + 12) = 0;
         if (_Capacity == 0u)
         {
             return false;
@@ -23,14 +23,14 @@ unsafe partial class Module
         // 4,294,967,100. The limit keeps the multiplication below from wrapping.
         if (15561475u < _Capacity)
         {
-            bdk(c);
+            bdk(self);
         }
         int d;
         uint h = _Capacity * 276u;
         d = (int)@new(h);
-        *(int*)((nint)c + 4) = d;
-        *(int*)((nint)c + 8) = d;
-        *(int*)((nint)c + 12) = (int)h + d;
+        *(int*)((nint)self + 4) = d;
+        *(int*)((nint)self + 8) = d;
+        *(int*)((nint)self + 12) = (int)h + d;
         return true;
     }
 
@@ -38,48 +38,48 @@ unsafe partial class Module
     /// Destroys the constructed range [first, last) before freeing the block. All three pointers
     /// are then cleared, so a second call does nothing.
     /// </summary>
-    public static void ayw(std.dr* c)
+    public static void ayw(std.dr* self)
     {
-        uint d = (uint)(*(int*)((nint)c + 4));
+        uint d = (uint)(*(int*)((nint)self + 4));
         if (d != 0u)
         {
             std._Nonscalar_ptr_iterator_tag h, i;
             h = i;
-            bjc((Fan*)d, (Fan*)(*(int*)((nint)c + 8)), (std.hd*)c, h);
-            delete((void*)(*(int*)((nint)c + 4)));
+            bjc((Fan*)d, (Fan*)(*(int*)((nint)self + 8)), (std.hd*)self, h);
+            delete((void*)(*(int*)((nint)self + 4)));
         }
-        *(int*)((nint)c + 4) = 0;
-        *(int*)((nint)c + 8) = 0;
-        *(int*)((nint)c + 12) = 0;
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
+        *(int*)((nint)self + 12) = 0;
     }
     
     [SpecialName]
-    public static std.ig* ayx(std.ig* c, std.hd* _Al)
+    public static std.ig* ayx(std.ig* self, std.hd* _Al)
     {
-        return c;
+        return self;
     }
     
     [SpecialName]
-    public static std.hd* ayy(std.hd* c, std.hd* __unnamed000)
+    public static std.hd* ayy(std.hd* self, std.hd* other)
     {
-        return c;
+        return self;
     }
 
-    public static std.ds.const_iterator* ayz(std.ds* c, std.ds.const_iterator* d)
+    public static std.ds.const_iterator* ayz(std.ds* self, std.ds.const_iterator* result)
     {
-        *(int*)d = *(int*)((nint)c + 4);
-        return d;
+        *(int*)result = *(int*)((nint)self + 4);
+        return result;
     }
 
-    public static std.ds.const_iterator* aza(std.ds* c, std.ds.const_iterator* d)
+    public static std.ds.const_iterator* aza(std.ds* self, std.ds.const_iterator* result)
     {
-        *(int*)d = *(int*)((nint)c + 8);
-        return d;
+        *(int*)result = *(int*)((nint)self + 8);
+        return result;
     }
 
-    public static uint azb(std.ds* c)
+    public static uint azb(std.ds* self)
     {
-        uint d = (uint)(*(int*)((nint)c + 4));
+        uint d = (uint)(*(int*)((nint)self + 4));
         int h;
         if (d == 0u)
         {
@@ -89,17 +89,17 @@ unsafe partial class Module
         {
             // The count is the byte span divided by 212. A null first pointer means no block and
             // counts as 0.
-            h = (*(int*)((nint)c + 8) - (int)d) / 212;
+            h = (*(int*)((nint)self + 8) - (int)d) / 212;
         }
         return (uint)h;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool azc(std.ds* c, uint _Capacity)
+    public static bool azc(std.ds* self, uint _Capacity)
     {
-        *(int*)((nint)c + 4) = 0;
-        *(int*)((nint)c + 8) = 0;
-        *(int*)((nint)c + 12) = 0;
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
+        *(int*)((nint)self + 12) = 0;
         if (_Capacity == 0u)
         {
             return false;
@@ -107,42 +107,42 @@ unsafe partial class Module
         // Same bound for 212-byte elements: 20259279 × 212 = 4,294,967,148.
         if (20259279u < _Capacity)
         {
-            bdp(c);
+            bdp(self);
         }
         int d;
         uint h = _Capacity * 212u;
         d = (int)@new(h);
-        *(int*)((nint)c + 4) = d;
-        *(int*)((nint)c + 8) = d;
-        *(int*)((nint)c + 12) = (int)h + d;
+        *(int*)((nint)self + 4) = d;
+        *(int*)((nint)self + 8) = d;
+        *(int*)((nint)self + 12) = (int)h + d;
         return true;
     }
 
-    public static void azd(std.ds* c)
+    public static void azd(std.ds* self)
     {
-        uint d = (uint)(*(int*)((nint)c + 4));
+        uint d = (uint)(*(int*)((nint)self + 4));
         if (d != 0u)
         {
             std._Nonscalar_ptr_iterator_tag h, i;
             h = i;
-            bje((TempZone*)d, (TempZone*)(*(int*)((nint)c + 8)), (std.he*)c, h);
-            delete((void*)(*(int*)((nint)c + 4)));
+            bje((TempZone*)d, (TempZone*)(*(int*)((nint)self + 8)), (std.he*)self, h);
+            delete((void*)(*(int*)((nint)self + 4)));
         }
-        *(int*)((nint)c + 4) = 0;
-        *(int*)((nint)c + 8) = 0;
-        *(int*)((nint)c + 12) = 0;
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
+        *(int*)((nint)self + 12) = 0;
     }
     
     [SpecialName]
-    public static std.ih* aze(std.ih* c, std.he* _Al)
+    public static std.ih* aze(std.ih* self, std.he* _Al)
     {
-        return c;
+        return self;
     }
     
     [SpecialName]
-    public static std.he* azf(std.he* c, std.he* __unnamed000)
+    public static std.he* azf(std.he* self, std.he* other)
     {
-        return c;
+        return self;
     }
 
     public static std.ii._Node** azg(std.ii._Node* _Pnode)
@@ -154,21 +154,21 @@ unsafe partial class Module
     /// bdu removes the elements first. The head node at +4 is freed only afterwards and then
     /// nulled.
     /// </summary>
-    public static void azi(std.eq* c)
+    public static void azi(std.eq* self)
     {
-        bdu(c);
-        delete((void*)(*(int*)((nint)c + 4)));
-        *(int*)((nint)c + 4) = 0;
+        bdu(self);
+        delete((void*)(*(int*)((nint)self + 4)));
+        *(int*)((nint)self + 4) = 0;
     }
 
     /// <summary>
     /// The head node: one node from the list's node allocator, both links pointing at itself.
     /// </summary>
-    public static int azh(std.eq* c)
+    public static int azh(std.eq* self)
     {
-        std.ii._Node* d = bdx((std.jn*)c, 1u);
-        bdy((std.jo*)c, azg(d), &d);
-        bdy((std.jo*)c, bds(d), &d);
+        std.ii._Node* d = bdx((std.jn*)self, 1u);
+        bdy((std.jo*)self, azg(d), &d);
+        bdy((std.jo*)self, bds(d), &d);
         return (int)d;
     }
 
@@ -176,31 +176,31 @@ unsafe partial class Module
     /// Frees every node after the head; the head then links to itself and the count at +8
     /// is 0.
     /// </summary>
-    public static void bdu(std.eq* c)
+    public static void bdu(std.eq* self)
     {
-        int d = *(int*)((nint)c + 4);
+        int d = *(int*)((nint)self + 4);
         int h = *(int*)azg((std.ii._Node*)d);
         *(int*)azg((std.ii._Node*)d) = d;
         *(int*)bds((std.ii._Node*)d) = d;
-        *(int*)((nint)c + 8) = 0;
+        *(int*)((nint)self + 8) = 0;
         while (h != d)
         {
             int i = *(int*)azg((std.ii._Node*)h);
-            bdw((std.jn*)c, (std.ii._Node*)h, 1u);
+            bdw((std.jn*)self, (std.ii._Node*)h, 1u);
             h = i;
         }
     }
     
     [SpecialName]
-    public static std.ij* azj(std.ij* c, std.hf* _Al)
+    public static std.ij* azj(std.ij* self, std.hf* _Al)
     {
-        return c;
+        return self;
     }
     
     [SpecialName]
-    public static std.hf* azk(std.hf* c)
+    public static std.hf* azk(std.hf* self)
     {
-        return c;
+        return self;
     }
 
     public static std.ik._Node** azl(std.ik._Node* _Pnode)
@@ -208,73 +208,73 @@ unsafe partial class Module
         return (std.ik._Node**)_Pnode;
     }
 
-    public static std.ep.const_iterator* atf(std.ep* c, std.ep.const_iterator* d)
+    public static std.ep.const_iterator* atf(std.ep* self, std.ep.const_iterator* result)
     {
-        *(int*)d = *(int*)((nint)c + 4);
-        return d;
+        *(int*)result = *(int*)((nint)self + 4);
+        return result;
     }
 
-    public static void azn(std.ep* c)
+    public static void azn(std.ep* self)
     {
-        bec(c);
-        delete((void*)(*(int*)((nint)c + 4)));
-        *(int*)((nint)c + 4) = 0;
+        bec(self);
+        delete((void*)(*(int*)((nint)self + 4)));
+        *(int*)((nint)self + 4) = 0;
     }
 
-    public static int azm(std.ep* c)
+    public static int azm(std.ep* self)
     {
-        std.ik._Node* d = bef((std.jq*)c, 1u);
-        beg((std.jr*)c, azl(d), &d);
-        beg((std.jr*)c, bea(d), &d);
+        std.ik._Node* d = bef((std.jq*)self, 1u);
+        beg((std.jr*)self, azl(d), &d);
+        beg((std.jr*)self, bea(d), &d);
         return (int)d;
     }
 
-    public static void bec(std.ep* c)
+    public static void bec(std.ep* self)
     {
-        int d = *(int*)((nint)c + 4);
+        int d = *(int*)((nint)self + 4);
         int h = *(int*)azl((std.ik._Node*)d);
         *(int*)azl((std.ik._Node*)d) = d;
         *(int*)bea((std.ik._Node*)d) = d;
-        *(int*)((nint)c + 8) = 0;
+        *(int*)((nint)self + 8) = 0;
         while (h != d)
         {
             int i = *(int*)azl((std.ik._Node*)h);
-            bee((std.jq*)c, (std.ik._Node*)h, 1u);
+            bee((std.jq*)self, (std.ik._Node*)h, 1u);
             h = i;
         }
     }
     
     [SpecialName]
-    public static std.il* azo(std.il* c, std.hg* _Al)
+    public static std.il* azo(std.il* self, std.hg* _Al)
     {
-        return c;
+        return self;
     }
     
     [SpecialName]
-    public static std.hg* azp(std.hg* c)
+    public static std.hg* azp(std.hg* self)
     {
-        return c;
+        return self;
     }
     
     [SpecialName]
-    public static std.hg* azp(std.hg* c, std.hg* __unnamed000)
+    public static std.hg* azp(std.hg* self, std.hg* other)
     {
-        return c;
+        return self;
     }
     
     [SpecialName]
-    public static std.ep.iterator* azq(std.ep.iterator* c, std.ik._Node* _Pnode)
+    public static std.ep.iterator* azq(std.ep.iterator* self, std.ik._Node* _Pnode)
     {
-        *(int*)c = (int)_Pnode;
-        return c;
+        *(int*)self = (int)_Pnode;
+        return self;
     }
 
     /// <summary>
     /// Iterators hold only the node pointer, so dereferencing skips the 8 link bytes.
     /// </summary>
-    public static CTRL_INFO* azr(std.ep.const_iterator* c)
+    public static CTRL_INFO* azr(std.ep.const_iterator* self)
     {
-        return (CTRL_INFO*)(*(int*)c + 8);
+        return (CTRL_INFO*)(*(int*)self + 8);
     }
     
     /// <summary>
@@ -282,28 +282,28 @@ unsafe partial class Module
     /// </summary>
     [SpecialName]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool azs(std.ep.const_iterator* c, std.ep.const_iterator* _Right)
+    public static bool azs(std.ep.const_iterator* self, std.ep.const_iterator* _Right)
     {
-        return *(int*)c == *(int*)_Right;
+        return *(int*)self == *(int*)_Right;
     }
     
     [SpecialName]
-    public static std.eq.iterator* azt(std.eq.iterator* c, std.ii._Node* _Pnode)
+    public static std.eq.iterator* azt(std.eq.iterator* self, std.ii._Node* _Pnode)
     {
-        *(int*)c = (int)_Pnode;
-        return c;
+        *(int*)self = (int)_Pnode;
+        return self;
     }
 
-    public static HDD_CTRL_INFO* azu(std.eq.const_iterator* c)
+    public static HDD_CTRL_INFO* azu(std.eq.const_iterator* self)
     {
-        return (HDD_CTRL_INFO*)(*(int*)c + 8);
+        return (HDD_CTRL_INFO*)(*(int*)self + 8);
     }
     
     [SpecialName]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool azv(std.eq.const_iterator* c, std.eq.const_iterator* _Right)
+    public static bool azv(std.eq.const_iterator* self, std.eq.const_iterator* _Right)
     {
-        return *(int*)c == *(int*)_Right;
+        return *(int*)self == *(int*)_Right;
     }
 
     public static std.im._Node** azw(std.im._Node* _Pnode)
@@ -311,182 +311,182 @@ unsafe partial class Module
         return (std.im._Node**)_Pnode;
     }
 
-    public static void azz(std.er* c)
+    public static void azz(std.er* self)
     {
-        beo(c);
-        delete((void*)(*(int*)((nint)c + 4)));
-        *(int*)((nint)c + 4) = 0;
+        beo(self);
+        delete((void*)(*(int*)((nint)self + 4)));
+        *(int*)((nint)self + 4) = 0;
     }
 
-    public static int azy(std.er* c)
+    public static int azy(std.er* self)
     {
-        std.im._Node* d = bes((std.jt*)c, 1u);
-        bet((std.ju*)c, azw(d), &d);
-        bet((std.ju*)c, bem(d), &d);
+        std.im._Node* d = bes((std.jt*)self, 1u);
+        bet((std.ju*)self, azw(d), &d);
+        bet((std.ju*)self, bem(d), &d);
         return (int)d;
     }
 
     /// <summary>
     /// As bdu, each node's string destroyed before the node is freed.
     /// </summary>
-    public static void beo(std.er* c)
+    public static void beo(std.er* self)
     {
-        int d = *(int*)((nint)c + 4);
+        int d = *(int*)((nint)self + 4);
         int h = *(int*)azw((std.im._Node*)d);
         *(int*)azw((std.im._Node*)d) = d;
         *(int*)bem((std.im._Node*)d) = d;
-        *(int*)((nint)c + 8) = 0;
+        *(int*)((nint)self + 8) = 0;
         while (h != d)
         {
             int i = *(int*)azw((std.im._Node*)h);
             avi(ben((std.im._Node*)h), 0u);
-            ber((std.jt*)c, (std.im._Node*)h, 1u);
+            ber((std.jt*)self, (std.im._Node*)h, 1u);
             h = i;
         }
     }
     
     [SpecialName]
-    public static std.io* baa(std.io* c, std.hh* _Al)
+    public static std.io* baa(std.io* self, std.hh* _Al)
     {
-        return c;
+        return self;
     }
     
     [SpecialName]
-    public static std.er.iterator* ats(std.er.iterator* c, std.im._Node* _Pnode)
+    public static std.er.iterator* ats(std.er.iterator* self, std.im._Node* _Pnode)
     {
-        *(int*)c = (int)_Pnode;
-        return c;
+        *(int*)self = (int)_Pnode;
+        return self;
     }
     
     [SpecialName]
-    public static std.er.const_iterator* bab(std.er.const_iterator* c)
+    public static std.er.const_iterator* bab(std.er.const_iterator* self)
     {
-        *(int*)c = 0;
-        return c;
+        *(int*)self = 0;
+        return self;
     }
 
-    public static std.f* bac(std.er.const_iterator* c)
+    public static std.f* bac(std.er.const_iterator* self)
     {
-        return (std.f*)(*(int*)c + 8);
+        return (std.f*)(*(int*)self + 8);
     }
     
     [SpecialName]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool bae(std.er.const_iterator* c, std.er.const_iterator* _Right)
+    public static bool bae(std.er.const_iterator* self, std.er.const_iterator* _Right)
     {
-        return *(int*)c == *(int*)_Right;
+        return *(int*)self == *(int*)_Right;
     }
     
     [SpecialName]
-    public static ATL.hi* baf(ATL.hi* c, int nNull)
+    public static ATL.hi* baf(ATL.hi* self, int nNull)
     {
-        *(int*)c = 0;
-        return c;
+        *(int*)self = 0;
+        return self;
     }
 
     [SpecialName]
-    public static ATL.hj* bag(ATL.hj* c, int nNull)
+    public static ATL.hj* bag(ATL.hj* self, int nNull)
     {
-        *(int*)c = 0;
-        return c;
+        *(int*)self = 0;
+        return self;
     }
 
     [SpecialName]
-    public static ATL.hk* bah(ATL.hk* c, int nNull)
+    public static ATL.hk* bah(ATL.hk* self, int nNull)
     {
-        *(int*)c = 0;
-        return c;
+        *(int*)self = 0;
+        return self;
     }
 
     [SpecialName]
-    public static ATL.hl* bai(ATL.hl* c, int nNull)
+    public static ATL.hl* bai(ATL.hl* self, int nNull)
     {
-        *(int*)c = 0;
-        return c;
+        *(int*)self = 0;
+        return self;
     }
 
     [SpecialName]
-    public static ATL.hm* baj(ATL.hm* c)
+    public static ATL.hm* baj(ATL.hm* self)
     {
-        *(int*)c = 0;
-        return c;
+        *(int*)self = 0;
+        return self;
     }
 
     [SpecialName]
-    public static ATL.hn* bak(ATL.hn* c)
+    public static ATL.hn* bak(ATL.hn* self)
     {
-        *(int*)c = 0;
-        return c;
+        *(int*)self = 0;
+        return self;
     }
 
     [SpecialName]
-    public static ATL.ho* bal(ATL.ho* c)
+    public static ATL.ho* bal(ATL.ho* self)
     {
-        *(int*)c = 0;
-        return c;
+        *(int*)self = 0;
+        return self;
     }
 
     [SpecialName]
-    public static ATL.hp* bam(ATL.hp* c, int nNull)
+    public static ATL.hp* bam(ATL.hp* self, int nNull)
     {
-        *(int*)c = 0;
-        return c;
+        *(int*)self = 0;
+        return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool bap(std.q.sentry* c)
+    public static bool bap(std.q.sentry* self)
     {
-        return *(byte*)((nint)c + 4) != 0;
+        return *(byte*)((nint)self + 4) != 0;
     }
     
     /// <summary>
     /// Clears the flag byte that bau reports and keeps the streambuf at +4.
     /// </summary>
     [SpecialName]
-    public static std.fx* bat(std.fx* c, std.ga* _Sb)
+    public static std.fx* bat(std.fx* self, std.ga* _Sb)
     {
-        *(sbyte*)c = 0;
-        *(int*)((nint)c + 4) = (int)_Sb;
-        return c;
+        *(sbyte*)self = 0;
+        *(int*)((nint)self + 4) = (int)_Sb;
+        return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool bau(std.fx* c)
+    public static bool bau(std.fx* self)
     {
-        return *(byte*)c != 0;
+        return *(byte*)self != 0;
     }
 
     /// <summary>
     /// Returns 3, the codecvt "no conversion" result. Both mid pointers are set to the starts, so
     /// the caller sees nothing consumed.
     /// </summary>
-    public static int baw(std.ht* c, int* __unnamed000, sbyte* _First1, sbyte* __unnamed002, sbyte** _Mid1, sbyte* _First2, sbyte* __unnamed005, sbyte** _Mid2)
+    public static int baw(std.ht* self, int* _State, sbyte* _First1, sbyte* _Last1, sbyte** _Mid1, sbyte* _First2, sbyte* _Last2, sbyte** _Mid2)
     {
         *(int*)_Mid1 = (int)_First1;
         *(int*)_Mid2 = (int)_First2;
         return 3;
     }
 
-    public static int bax(std.ht* c, int* __unnamed000, sbyte* _First1, sbyte* __unnamed002, sbyte** _Mid1, sbyte* _First2, sbyte* __unnamed005, sbyte** _Mid2)
+    public static int bax(std.ht* self, int* _State, sbyte* _First1, sbyte* _Last1, sbyte** _Mid1, sbyte* _First2, sbyte* _Last2, sbyte** _Mid2)
     {
         *(int*)_Mid1 = (int)_First1;
         *(int*)_Mid2 = (int)_First2;
         return 3;
     }
 
-    public static int bay(std.ht* c, int* __unnamed000, sbyte* __unnamed001, sbyte* __unnamed002, sbyte** __unnamed003)
+    public static int bay(std.ht* self, int* _State, sbyte* _First2, sbyte* _Last2, sbyte** _Mid2)
     {
         return 3;
     }
 
-    public static sbyte* bba(std.f.iterator* c)
+    public static sbyte* bba(std.f.iterator* self)
     {
-        return (sbyte*)(*(int*)c);
+        return (sbyte*)(*(int*)self);
     }
 
-    public static ButtonDefStruct* bbb(std.eo.iterator* c)
+    public static ButtonDefStruct* bbb(std.eo.iterator* self)
     {
-        return (ButtonDefStruct*)(*(int*)c);
+        return (ButtonDefStruct*)(*(int*)self);
     }
 
     /// <summary>
@@ -494,105 +494,105 @@ unsafe partial class Module
     /// pointer. Below that, +4 is the inline buffer itself, which holds up to 15 characters plus
     /// the terminator.
     /// </summary>
-    public static sbyte* btt(std.f* c)
+    public static sbyte* btt(std.f* self)
     {
         nint d;
-        if (16u <= (uint)(*(int*)((nint)c + 24)))
+        if (16u <= (uint)(*(int*)((nint)self + 24)))
         {
-            d = *(int*)((nint)c + 4);
+            d = *(int*)((nint)self + 4);
         }
         else
         {
-            d = (nint)c + 4;
+            d = (nint)self + 4;
         }
         return (sbyte*)d;
     }
 
-    public static void bbh(std.ft* c, sbyte* _Ptr, uint __unnamed001)
+    public static void bbh(std.ft* self, sbyte* _Ptr, uint count)
     {
         delete(_Ptr);
     }
 
-    public static std.q* bbj(std.fz* c)
+    public static std.q* bbj(std.fz* self)
     {
-        return (std.q*)(*(int*)((nint)c + 44));
+        return (std.q*)(*(int*)((nint)self + 44));
     }
 
     /// <summary>
     /// Stores the streambuf at +40, clears +44 and takes the fill character from bge with 32, the
     /// space code. Without a streambuf, bit 4 is added to the state at +8 through bqs.
     /// </summary>
-    public static void bbk(std.fz* c, std.ga* _Strbuf, [MarshalAs(UnmanagedType.U1)] bool _Isstd)
+    public static void bbk(std.fz* self, std.ga* _Strbuf, [MarshalAs(UnmanagedType.U1)] bool _Isstd)
     {
-        brj((std.ios_base*)c);
-        *(int*)((nint)c + 40) = (int)_Strbuf;
-        *(int*)((nint)c + 44) = 0;
-        *(sbyte*)((nint)c + 48) = bge(c, 32);
-        if (*(int*)((nint)c + 40) == 0)
+        brj((std.ios_base*)self);
+        *(int*)((nint)self + 40) = (int)_Strbuf;
+        *(int*)((nint)self + 44) = 0;
+        *(sbyte*)((nint)self + 48) = bge(self, 32);
+        if (*(int*)((nint)self + 40) == 0)
         {
-            int d = *(int*)((nint)c + 8) | 4 | 4;
-            bqs((std.ios_base*)c, d, false);
+            int d = *(int*)((nint)self + 8) | 4 | 4;
+            bqs((std.ios_base*)self, d, false);
         }
         // Only a true _Isstd calls bri; otherwise +4 is zeroed.
         if (_Isstd)
         {
-            bri((std.ios_base*)c);
+            bri((std.ios_base*)self);
         }
         else
         {
-            *(int*)((nint)c + 4) = 0;
+            *(int*)((nint)self + 4) = 0;
         }
     }
 
-    public static void bbn(std.ga* c)
+    public static void bbn(std.ga* self)
     {
-        bqu((std._Mutex*)((nint)c + 4));
+        bqu((std._Mutex*)((nint)self + 4));
     }
 
     /// <summary>
     /// Widens a char for a char stream: the char itself.
     /// </summary>
-    public static sbyte bge(std.fz* c, sbyte _Byte)
+    public static sbyte bge(std.fz* self, sbyte _Byte)
     {
         return _Byte;
     }
 
-    public static uint bbq(std.u* c)
+    public static uint bbq(std.u* self)
     {
-        return (uint)(*(int*)((nint)c + 20));
+        return (uint)(*(int*)((nint)self + 20));
     }
 
-    public static ushort* btu(std.u* c)
+    public static ushort* btu(std.u* self)
     {
         nint d;
         // In the wide version, the same 16 inline bytes hold 8 two-byte units, so the heap
         // threshold is 8.
-        if (8u <= (uint)(*(int*)((nint)c + 24)))
+        if (8u <= (uint)(*(int*)((nint)self + 24)))
         {
-            d = *(int*)((nint)c + 4);
+            d = *(int*)((nint)self + 4);
         }
         else
         {
-            d = (nint)c + 4;
+            d = (nint)self + 4;
         }
         return (ushort*)d;
     }
 
-    public static void bbt(std.gb* c, ushort* _Ptr, uint __unnamed001)
+    public static void bbt(std.gb* self, ushort* _Ptr, uint count)
     {
         delete(_Ptr);
     }
     
     [SpecialName]
-    public static std.hh* awl(std.hh* c, std.hh* __unnamed000)
+    public static std.hh* awl(std.hh* self, std.hh* other)
     {
-        return c;
+        return self;
     }
     
     [SpecialName]
-    public static std.gc* bbu(std.gc* c, std.gc* __unnamed000)
+    public static std.gc* bbu(std.gc* self, std.gc* other)
     {
-        return c;
+        return self;
     }
 
     /// <summary>
@@ -605,39 +605,39 @@ unsafe partial class Module
     /// is given, the get and put slots are then pointed at the FILE's own fields at +8, +0 and +4,
     /// so buffer positions follow the C runtime stream.
     /// </summary>
-    public static void bbv(std.gf* c, _iobuf* _File, int _Which)
+    public static void bbv(std.gf* self, _iobuf* _File, int _Which)
     {
-        *(bool*)((nint)c + 84) = _Which == 1;
-        *(sbyte*)((nint)c + 76) = 0;
-        bbo((std.ga*)c);
+        *(bool*)((nint)self + 84) = _Which == 1;
+        *(sbyte*)((nint)self + 76) = 0;
+        bbo((std.ga*)self);
         if (_File != null)
         {
             _iobuf* d;
             sbyte** h = (sbyte**)((nint)_File + 8);
-            *(int*)((nint)c + 16) = (int)h;
-            *(int*)((nint)c + 20) = (int)h;
-            *(int*)((nint)c + 32) = (int)_File;
-            *(int*)((nint)c + 36) = (int)_File;
+            *(int*)((nint)self + 16) = (int)h;
+            *(int*)((nint)self + 20) = (int)h;
+            *(int*)((nint)self + 32) = (int)_File;
+            *(int*)((nint)self + 36) = (int)_File;
             d = (_iobuf*)((nint)_File + 4);
-            *(int*)((nint)c + 48) = (int)d;
-            *(int*)((nint)c + 52) = (int)d;
+            *(int*)((nint)self + 48) = (int)d;
+            *(int*)((nint)self + 52) = (int)d;
         }
-        *(int*)((nint)c + 88) = (int)_File;
-        *(int*)((nint)c + 80) = vz;
-        *(int*)((nint)c + 64) = vz;
-        *(int*)((nint)c + 60) = 0;
+        *(int*)((nint)self + 88) = (int)_File;
+        *(int*)((nint)self + 80) = vz;
+        *(int*)((nint)self + 64) = vz;
+        *(int*)((nint)self + 60) = 0;
     }
     
     [SpecialName]
-    public static std.gg* bbw(std.gg* c, std.gg* __unnamed000)
+    public static std.gg* bbw(std.gg* self, std.gg* other)
     {
-        return c;
+        return self;
     }
 
     /// <summary>
     /// 71582788 × 60 = 4,294,967,280, the largest such count for 60-byte elements.
     /// </summary>
-    public static uint bbx(std.ae* c)
+    public static uint bbx(std.ae* self)
     {
         return 71582788u;
     }
@@ -645,12 +645,12 @@ unsafe partial class Module
     /// <summary>
     /// The "too long" error of the vector: it throws, so its caller does not go on.
     /// </summary>
-    public static void bby(std.ae* c)
+    public static void bby(std.ae* self)
     {
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    public static XmlAttribute* bbz(std.gk* c, uint _Count)
+    public static XmlAttribute* bbz(std.gk* self, uint _Count)
     {
         return (XmlAttribute*)@new(_Count * 60u);
     }
@@ -659,24 +659,24 @@ unsafe partial class Module
     /// 32537631 × 132 = 4,294,967,292, the largest count of 132-byte elements whose size fits in 32
     /// bits.
     /// </summary>
-    public static uint bca(std.af* c)
+    public static uint bca(std.af* self)
     {
         return 32537631u;
     }
 
-    public static void bcc(std.af* c)
+    public static void bcc(std.af* self)
     {
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    public static void bcb(std.af* c, XmlObject* _First, XmlObject* _Last)
+    public static void bcb(std.af* self, XmlObject* _First, XmlObject* _Last)
     {
         std._Nonscalar_ptr_iterator_tag d, h;
         d = h;
-        bil(_First, _Last, (std.gl*)c, d);
+        bil(_First, _Last, (std.gl*)self, d);
     }
 
-    public static void bcd(std.gl* c, XmlObject* _Ptr, uint __unnamed001)
+    public static void bcd(std.gl* self, XmlObject* _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -685,7 +685,7 @@ unsafe partial class Module
     /// The byte count is not checked here, so _Count must stay within bca's limit for _Count × 132
     /// to fit in 32 bits.
     /// </summary>
-    public static XmlObject* bce(std.gl* c, uint _Count)
+    public static XmlObject* bce(std.gl* self, uint _Count)
     {
         return (XmlObject*)@new(_Count * 132u);
     }
@@ -694,10 +694,10 @@ unsafe partial class Module
     /// Steps by whole 132-byte elements: an _Off of 3 moves 396 bytes, and a negative _Off moves
     /// back.
     /// </summary>
-    public static std.af.iterator* bcf(std.af.iterator* c, int _Off)
+    public static std.af.iterator* bcf(std.af.iterator* self, int _Off)
     {
-        *(int*)c = *(int*)c + _Off * 132;
-        return c;
+        *(int*)self = *(int*)self + _Off * 132;
+        return self;
     }
 
     public static std.hw._Node** bcg(std.hw._Node* _Pnode)
@@ -711,23 +711,23 @@ unsafe partial class Module
     }
     
     [SpecialName]
-    public static std.jg* bcj(std.jg* c, std.gm* _Al)
+    public static std.jg* bcj(std.jg* self, std.gm* _Al)
     {
-        return c;
+        return self;
     }
     
     [SpecialName]
-    public static std.gm* axl(std.gm* c, std.gm* __unnamed000)
+    public static std.gm* axl(std.gm* self, std.gm* other)
     {
-        return c;
+        return self;
     }
 
-    public static void bck(std.jh* c, std.hw._Node* _Ptr, uint __unnamed001)
+    public static void bck(std.jh* self, std.hw._Node* _Ptr, uint count)
     {
         delete(_Ptr);
     }
 
-    public static std.hw._Node* bcl(std.jh* c, uint _Count)
+    public static std.hw._Node* bcl(std.jh* self, uint _Count)
     {
         return (std.hw._Node*)@new(_Count * 204u);
     }
@@ -735,7 +735,7 @@ unsafe partial class Module
     /// <summary>
     /// Writes the link only when _Ptr is non-null.
     /// </summary>
-    public static void bcm(std.ji* c, std.hw._Node** _Ptr, std.hw._Node** _Val)
+    public static void bcm(std.ji* self, std.hw._Node** _Ptr, std.hw._Node** _Val)
     {
         if (_Ptr != null)
         {
@@ -746,7 +746,7 @@ unsafe partial class Module
     /// <summary>
     /// Link pointers need no destruction, so this does nothing.
     /// </summary>
-    public static void bcn(std.ji* c, std.hw._Node** _Ptr)
+    public static void bcn(std.ji* self, std.hw._Node** _Ptr)
     {
     }
 
@@ -761,22 +761,22 @@ unsafe partial class Module
     }
     
     [SpecialName]
-    public static std.jj* bcr(std.jj* c, std.go* _Al)
+    public static std.jj* bcr(std.jj* self, std.go* _Al)
     {
-        return c;
+        return self;
     }
 
-    public static void bcs(std.jk* c, std.hy._Node* _Ptr, uint __unnamed001)
+    public static void bcs(std.jk* self, std.hy._Node* _Ptr, uint count)
     {
         delete(_Ptr);
     }
 
-    public static std.hy._Node* bct(std.jk* c, uint _Count)
+    public static std.hy._Node* bct(std.jk* self, uint _Count)
     {
         return (std.hy._Node*)@new(_Count * 104u);
     }
 
-    public static void bcu(std.jl* c, std.hy._Node** _Ptr, std.hy._Node** _Val)
+    public static void bcu(std.jl* self, std.hy._Node** _Ptr, std.hy._Node** _Val)
     {
         if (_Ptr != null)
         {
@@ -784,36 +784,36 @@ unsafe partial class Module
         }
     }
 
-    public static void bcv(std.jl* c, std.hy._Node** _Ptr)
+    public static void bcv(std.jl* self, std.hy._Node** _Ptr)
     {
     }
 
     /// <summary>
     /// 14510024 × 296 = 4,294,967,104, the largest such count for 296-byte elements.
     /// </summary>
-    public static uint bcw(std.eo* c)
+    public static uint bcw(std.eo* self)
     {
         return 14510024u;
     }
 
-    public static void bcz(std.eo* c)
+    public static void bcz(std.eo* self)
     {
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    public static void bcx(std.eo* c, ButtonDefStruct* _First, ButtonDefStruct* _Last)
+    public static void bcx(std.eo* self, ButtonDefStruct* _First, ButtonDefStruct* _Last)
     {
         std._Nonscalar_ptr_iterator_tag d, h;
         d = h;
-        biv(_First, _Last, (std.ha*)c, d);
+        biv(_First, _Last, (std.ha*)self, d);
     }
 
-    public static void bda(std.ha* c, ButtonDefStruct* _Ptr, uint __unnamed001)
+    public static void bda(std.ha* self, ButtonDefStruct* _Ptr, uint count)
     {
         delete(_Ptr);
     }
 
-    public static ButtonDefStruct* bdb(std.ha* c, uint _Count)
+    public static ButtonDefStruct* bdb(std.ha* self, uint _Count)
     {
         return (ButtonDefStruct*)@new(_Count * 296u);
     }
@@ -821,94 +821,94 @@ unsafe partial class Module
     /// <summary>
     /// 27531841 × 156 = 4,294,967,196, the largest such count for 156-byte elements.
     /// </summary>
-    public static uint bdd(std.dq* c)
+    public static uint bdd(std.dq* self)
     {
         return 27531841u;
     }
 
-    public static void bdf(std.dq* c)
+    public static void bdf(std.dq* self)
     {
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    public static void bde(std.dq* c, MotherBoard.DEVICE_INFO* _First, MotherBoard.DEVICE_INFO* _Last)
+    public static void bde(std.dq* self, MotherBoard.DEVICE_INFO* _First, MotherBoard.DEVICE_INFO* _Last)
     {
         std._Nonscalar_ptr_iterator_tag d, h;
         d = h;
-        bja(_First, _Last, (std.hc*)c, d);
+        bja(_First, _Last, (std.hc*)self, d);
     }
 
-    public static void bdg(std.hc* c, MotherBoard.DEVICE_INFO* _Ptr, uint __unnamed001)
+    public static void bdg(std.hc* self, MotherBoard.DEVICE_INFO* _Ptr, uint count)
     {
         delete(_Ptr);
     }
 
-    public static MotherBoard.DEVICE_INFO* bdh(std.hc* c, uint _Count)
+    public static MotherBoard.DEVICE_INFO* bdh(std.hc* self, uint _Count)
     {
         return (MotherBoard.DEVICE_INFO*)@new(_Count * 156u);
     }
 
-    public static uint bdi(std.dr* c)
+    public static uint bdi(std.dr* self)
     {
         return 15561475u;
     }
 
-    public static void bdk(std.dr* c)
+    public static void bdk(std.dr* self)
     {
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    public static void bdj(std.dr* c, Fan* _First, Fan* _Last)
+    public static void bdj(std.dr* self, Fan* _First, Fan* _Last)
     {
         std._Nonscalar_ptr_iterator_tag d, h;
         d = h;
-        bjc(_First, _Last, (std.hd*)c, d);
+        bjc(_First, _Last, (std.hd*)self, d);
     }
 
     /// <summary>
     /// Destroys the records from _First to _Last. They hold nothing to release.
     /// </summary>
-    public static void bjc(Fan* _First, Fan* _Last, std.hd* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    public static void bjc(Fan* _First, Fan* _Last, std.hd* _Al, std._Nonscalar_ptr_iterator_tag _Iter_cat_base)
     {
     }
 
-    public static void bdl(std.hd* c, Fan* _Ptr, uint __unnamed001)
+    public static void bdl(std.hd* self, Fan* _Ptr, uint count)
     {
         delete(_Ptr);
     }
 
-    public static Fan* bdm(std.hd* c, uint _Count)
+    public static Fan* bdm(std.hd* self, uint _Count)
     {
         return (Fan*)@new(_Count * 276u);
     }
 
-    public static uint bdn(std.ds* c)
+    public static uint bdn(std.ds* self)
     {
         return 20259279u;
     }
 
-    public static void bdp(std.ds* c)
+    public static void bdp(std.ds* self)
     {
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    public static void bdo(std.ds* c, TempZone* _First, TempZone* _Last)
+    public static void bdo(std.ds* self, TempZone* _First, TempZone* _Last)
     {
         std._Nonscalar_ptr_iterator_tag d, h;
         d = h;
-        bje(_First, _Last, (std.he*)c, d);
+        bje(_First, _Last, (std.he*)self, d);
     }
 
-    public static void bje(TempZone* _First, TempZone* _Last, std.he* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    public static void bje(TempZone* _First, TempZone* _Last, std.he* _Al, std._Nonscalar_ptr_iterator_tag _Iter_cat_base)
     {
     }
 
-    public static void bdq(std.he* c, TempZone* _Ptr, uint __unnamed001)
+    public static void bdq(std.he* self, TempZone* _Ptr, uint count)
     {
         delete(_Ptr);
     }
 
-    public static TempZone* bdr(std.he* c, uint _Count)
+    public static TempZone* bdr(std.he* self, uint _Count)
     {
         return (TempZone*)@new(_Count * 212u);
     }
@@ -924,28 +924,28 @@ unsafe partial class Module
     }
     
     [SpecialName]
-    public static std.jm* bdv(std.jm* c, std.hf* _Al)
+    public static std.jm* bdv(std.jm* self, std.hf* _Al)
     {
-        return c;
+        return self;
     }
     
     [SpecialName]
-    public static std.hf* azk(std.hf* c, std.hf* __unnamed000)
+    public static std.hf* azk(std.hf* self, std.hf* other)
     {
-        return c;
+        return self;
     }
 
-    public static void bdw(std.jn* c, std.ii._Node* _Ptr, uint __unnamed001)
+    public static void bdw(std.jn* self, std.ii._Node* _Ptr, uint count)
     {
         delete(_Ptr);
     }
 
-    public static std.ii._Node* bdx(std.jn* c, uint _Count)
+    public static std.ii._Node* bdx(std.jn* self, uint _Count)
     {
         return (std.ii._Node*)@new(_Count * 160u);
     }
 
-    public static void bdy(std.jo* c, std.ii._Node** _Ptr, std.ii._Node** _Val)
+    public static void bdy(std.jo* self, std.ii._Node** _Ptr, std.ii._Node** _Val)
     {
         if (_Ptr != null)
         {
@@ -953,7 +953,7 @@ unsafe partial class Module
         }
     }
 
-    public static void bdz(std.jo* c, std.ii._Node** _Ptr)
+    public static void bdz(std.jo* self, std.ii._Node** _Ptr)
     {
     }
 
@@ -968,22 +968,22 @@ unsafe partial class Module
     }
     
     [SpecialName]
-    public static std.jp* bed(std.jp* c, std.hg* _Al)
+    public static std.jp* bed(std.jp* self, std.hg* _Al)
     {
-        return c;
+        return self;
     }
 
-    public static void bee(std.jq* c, std.ik._Node* _Ptr, uint __unnamed001)
+    public static void bee(std.jq* self, std.ik._Node* _Ptr, uint count)
     {
         delete(_Ptr);
     }
 
-    public static std.ik._Node* bef(std.jq* c, uint _Count)
+    public static std.ik._Node* bef(std.jq* self, uint _Count)
     {
         return (std.ik._Node*)@new(_Count * 88u);
     }
 
-    public static void beg(std.jr* c, std.ik._Node** _Ptr, std.ik._Node** _Val)
+    public static void beg(std.jr* self, std.ik._Node** _Ptr, std.ik._Node** _Val)
     {
         if (_Ptr != null)
         {
@@ -991,22 +991,22 @@ unsafe partial class Module
         }
     }
 
-    public static void beh(std.jr* c, std.ik._Node** _Ptr)
+    public static void beh(std.jr* self, std.ik._Node** _Ptr)
     {
     }
     
     [SpecialName]
-    public static std.ep.const_iterator* bei(std.ep.const_iterator* c, std.ik._Node* _Pnode)
+    public static std.ep.const_iterator* bei(std.ep.const_iterator* self, std.ik._Node* _Pnode)
     {
-        *(int*)c = (int)_Pnode;
-        return c;
+        *(int*)self = (int)_Pnode;
+        return self;
     }
     
     [SpecialName]
-    public static std.eq.const_iterator* bek(std.eq.const_iterator* c, std.ii._Node* _Pnode)
+    public static std.eq.const_iterator* bek(std.eq.const_iterator* self, std.ii._Node* _Pnode)
     {
-        *(int*)c = (int)_Pnode;
-        return c;
+        *(int*)self = (int)_Pnode;
+        return self;
     }
 
     public static std.im._Node** bem(std.im._Node* _Pnode)
@@ -1024,22 +1024,22 @@ unsafe partial class Module
     }
     
     [SpecialName]
-    public static std.js* beq(std.js* c, std.hh* _Al)
+    public static std.js* beq(std.js* self, std.hh* _Al)
     {
-        return c;
+        return self;
     }
 
-    public static void ber(std.jt* c, std.im._Node* _Ptr, uint __unnamed001)
+    public static void ber(std.jt* self, std.im._Node* _Ptr, uint count)
     {
         delete(_Ptr);
     }
 
-    public static std.im._Node* bes(std.jt* c, uint _Count)
+    public static std.im._Node* bes(std.jt* self, uint _Count)
     {
         return (std.im._Node*)@new(_Count * 36u);
     }
 
-    public static void bet(std.ju* c, std.im._Node** _Ptr, std.im._Node** _Val)
+    public static void bet(std.ju* self, std.im._Node** _Ptr, std.im._Node** _Val)
     {
         if (_Ptr != null)
         {
@@ -1047,20 +1047,20 @@ unsafe partial class Module
         }
     }
 
-    public static void beu(std.ju* c, std.im._Node** _Ptr)
+    public static void beu(std.ju* self, std.im._Node** _Ptr)
     {
     }
     
     [SpecialName]
-    public static std.er.const_iterator* bab(std.er.const_iterator* c, std.im._Node* _Pnode)
+    public static std.er.const_iterator* bab(std.er.const_iterator* self, std.im._Node* _Pnode)
     {
-        *(int*)c = (int)_Pnode;
-        return c;
+        *(int*)self = (int)_Pnode;
+        return self;
     }
 
-    public static std.im._Node* bev(std.er.const_iterator* c)
+    public static std.im._Node* bev(std.er.const_iterator* self)
     {
-        return (std.im._Node*)(*(int*)c);
+        return (std.im._Node*)(*(int*)self);
     }
 
     /// <summary>
@@ -1068,7 +1068,7 @@ unsafe partial class Module
     /// precision comes from the next argument. With _Spec 'L' and flags 32 | 8192 the result is
     /// "%+.*Lf". At most 8 bytes are written, including the terminator.
     /// </summary>
-    public static sbyte* bey(std.fy* c, sbyte* _Fmt, sbyte _Spec, int _Flags)
+    public static sbyte* bey(std.fy* self, sbyte* _Fmt, sbyte _Spec, int _Flags)
     {
         *_Fmt = 37;
         sbyte* d = (sbyte*)((nint)_Fmt + 1);
@@ -1123,7 +1123,7 @@ unsafe partial class Module
     /// result is "%lX". The longest output is "%+#I64X" plus the terminator, 8 bytes, so _Fmt needs
     /// at least that much room.
     /// </summary>
-    public static sbyte* bfa(std.fy* c, sbyte* _Fmt, sbyte* _Spec, int _Flags)
+    public static sbyte* bfa(std.fy* self, sbyte* _Fmt, sbyte* _Spec, int _Flags)
     {
         *_Fmt = 37;
         sbyte* d = (sbyte*)((nint)_Fmt + 1);
@@ -1177,139 +1177,139 @@ unsafe partial class Module
         return _Fmt;
     }
 
-    public static sbyte* bfe(std.f.const_iterator* c)
+    public static sbyte* bfe(std.f.const_iterator* self)
     {
-        return (sbyte*)(*(int*)c);
+        return (sbyte*)(*(int*)self);
     }
     
     [SpecialName]
-    public static std.f.iterator* bfg(std.f.iterator* c, sbyte* _Ptr)
+    public static std.f.iterator* bfg(std.f.iterator* self, sbyte* _Ptr)
     {
-        *(int*)c = (int)_Ptr;
-        return c;
+        *(int*)self = (int)_Ptr;
+        return self;
     }
     
     [SpecialName]
-    public static std.gp.iterator* bfh(std.gp.iterator* c, std.hy._Node* _Pnode)
+    public static std.gp.iterator* bfh(std.gp.iterator* self, std.hy._Node* _Pnode)
     {
-        *(int*)c = (int)_Pnode;
-        return c;
+        *(int*)self = (int)_Pnode;
+        return self;
     }
     
     [SpecialName]
-    public static std.gp.const_iterator* bfi(std.gp.const_iterator* c, std.hy._Node* _Pnode)
+    public static std.gp.const_iterator* bfi(std.gp.const_iterator* self, std.hy._Node* _Pnode)
     {
-        *(int*)c = (int)_Pnode;
-        return c;
+        *(int*)self = (int)_Pnode;
+        return self;
     }
     
     [SpecialName]
-    public static std.eo.const_iterator* bfj(std.eo.const_iterator* c, ButtonDefStruct* _Ptr)
+    public static std.eo.const_iterator* bfj(std.eo.const_iterator* self, ButtonDefStruct* _Ptr)
     {
-        *(int*)c = (int)_Ptr;
-        return c;
+        *(int*)self = (int)_Ptr;
+        return self;
     }
 
-    public static ButtonDefStruct* bfk(std.eo.const_iterator* c)
+    public static ButtonDefStruct* bfk(std.eo.const_iterator* self)
     {
-        return (ButtonDefStruct*)(*(int*)c);
+        return (ButtonDefStruct*)(*(int*)self);
     }
     
     [SpecialName]
-    public static std.eo.iterator* bfl(std.eo.iterator* c, ButtonDefStruct* _Ptr)
+    public static std.eo.iterator* bfl(std.eo.iterator* self, ButtonDefStruct* _Ptr)
     {
-        *(int*)c = (int)_Ptr;
-        return c;
+        *(int*)self = (int)_Ptr;
+        return self;
     }
 
     /// <summary>
     /// Steps by whole 296-byte elements.
     /// </summary>
-    public static std.eo.iterator* bfm(std.eo.iterator* c, int _Off)
+    public static std.eo.iterator* bfm(std.eo.iterator* self, int _Off)
     {
-        *(int*)c = *(int*)c + _Off * 296;
-        return c;
+        *(int*)self = *(int*)self + _Off * 296;
+        return self;
     }
     
     [SpecialName]
-    public static std.dq.const_iterator* bfo(std.dq.const_iterator* c, MotherBoard.DEVICE_INFO* _Ptr)
+    public static std.dq.const_iterator* bfo(std.dq.const_iterator* self, MotherBoard.DEVICE_INFO* _Ptr)
     {
-        *(int*)c = (int)_Ptr;
-        return c;
+        *(int*)self = (int)_Ptr;
+        return self;
     }
     
     [SpecialName]
-    public static std.dr.const_iterator* bfp(std.dr.const_iterator* c, Fan* _Ptr)
+    public static std.dr.const_iterator* bfp(std.dr.const_iterator* self, Fan* _Ptr)
     {
-        *(int*)c = (int)_Ptr;
-        return c;
+        *(int*)self = (int)_Ptr;
+        return self;
     }
     
     [SpecialName]
-    public static std.ds.const_iterator* bfq(std.ds.const_iterator* c, TempZone* _Ptr)
+    public static std.ds.const_iterator* bfq(std.ds.const_iterator* self, TempZone* _Ptr)
     {
-        *(int*)c = (int)_Ptr;
-        return c;
+        *(int*)self = (int)_Ptr;
+        return self;
     }
 
-    public static sbyte bfu(std.ip* c)
+    public static sbyte bfu(std.ip* self)
     {
-        return *(sbyte*)((nint)c + 12);
+        return *(sbyte*)((nint)self + 12);
     }
 
-    public static sbyte bfv(std.ip* c)
+    public static sbyte bfv(std.ip* self)
     {
-        return *(sbyte*)((nint)c + 13);
+        return *(sbyte*)((nint)self + 13);
     }
 
     /// <summary>
-    /// d is treated as raw storage. It is set to an empty inline string (capacity 15, size 0,
+    /// result is treated as raw storage. It is set to an empty inline string (capacity 15, size 0,
     /// terminator at +4) without releasing anything it held, and only then is the C string read
     /// from +8 assigned.
     /// </summary>
-    public static std.f* bfw(std.ip* c, std.f* d)
+    public static std.f* bfw(std.ip* self, std.f* result)
     {
         int h;
         uint i;
-        h = *(int*)((nint)c + 8);
-        *(int*)((nint)d + 24) = 15;
-        *(int*)((nint)d + 20) = 0;
-        *(sbyte*)((nint)d + 4) = 0;
+        h = *(int*)((nint)self + 8);
+        *(int*)((nint)result + 24) = 15;
+        *(int*)((nint)result + 20) = 0;
+        *(sbyte*)((nint)result + 4) = 0;
         i = strlen((sbyte*)h);
-        avm(d, (sbyte*)h, i);
-        return d;
+        avm(result, (sbyte*)h, i);
+        return result;
     }
 
     /// <summary>
     /// Same as bfw but reads the string pointer at +16; bfy reads it at +20.
     /// </summary>
-    public static std.f* bfx(std.ip* c, std.f* d)
+    public static std.f* bfx(std.ip* self, std.f* result)
     {
         int h;
         uint i;
-        h = *(int*)((nint)c + 16);
-        *(int*)((nint)d + 24) = 15;
-        *(int*)((nint)d + 20) = 0;
-        *(sbyte*)((nint)d + 4) = 0;
+        h = *(int*)((nint)self + 16);
+        *(int*)((nint)result + 24) = 15;
+        *(int*)((nint)result + 20) = 0;
+        *(sbyte*)((nint)result + 4) = 0;
         i = strlen((sbyte*)h);
-        avm(d, (sbyte*)h, i);
-        return d;
+        avm(result, (sbyte*)h, i);
+        return result;
     }
 
-    public static std.f* bfy(std.ip* c, std.f* d)
+    public static std.f* bfy(std.ip* self, std.f* result)
     {
         int h;
         uint i;
-        h = *(int*)((nint)c + 20);
-        *(int*)((nint)d + 24) = 15;
-        *(int*)((nint)d + 20) = 0;
-        *(sbyte*)((nint)d + 4) = 0;
+        h = *(int*)((nint)self + 20);
+        *(int*)((nint)result + 24) = 15;
+        *(int*)((nint)result + 20) = 0;
+        *(sbyte*)((nint)result + 4) = 0;
         i = strlen((sbyte*)h);
-        avm(d, (sbyte*)h, i);
-        return d;
+        avm(result, (sbyte*)h, i);
+        return result;
     }
 
-    public static uint bgb(std.f* c)
+    public static uint bgb(std.f* self)
     {
         return 4294967294u;
     }
@@ -1320,19 +1320,19 @@ unsafe partial class Module
     /// capacity is 16 or more, and from the inline buffer otherwise.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool bgd(std.f* c, sbyte* _Ptr)
+    public static bool bgd(std.f* self, sbyte* _Ptr)
     {
         std.f* d;
         int h, i;
-        uint p = (uint)(*(int*)((nint)c + 24));
+        uint p = (uint)(*(int*)((nint)self + 24));
         if (16u <= p)
         {
-            d = (std.f*)((nint)c + 4);
+            d = (std.f*)((nint)self + 4);
             i = *(int*)d;
         }
         else
         {
-            d = (std.f*)((nint)c + 4);
+            d = (std.f*)((nint)self + 4);
             i = (int)d;
         }
         if (!((nuint)(nint)_Ptr < (uint)i))
@@ -1345,7 +1345,7 @@ unsafe partial class Module
             {
                 h = (int)d;
             }
-            if (!((uint)(*(int*)((nint)c + 20) + h) <= (nuint)(nint)_Ptr))
+            if (!((uint)(*(int*)((nint)self + 20) + h) <= (nuint)(nint)_Ptr))
             {
                 return true;
             }
@@ -1357,32 +1357,32 @@ unsafe partial class Module
     /// Empties the buffer's own pointer and count fields (+8, +12, +24, +28, +40, +44) and hands
     /// their addresses to the seven-argument bbo.
     /// </summary>
-    public static void bbo(std.ga* c)
+    public static void bbo(std.ga* self)
     {
-        *(int*)((nint)c + 8) = 0;
-        *(int*)((nint)c + 12) = 0;
-        *(int*)((nint)c + 24) = 0;
-        *(int*)((nint)c + 28) = 0;
-        *(int*)((nint)c + 40) = 0;
-        *(int*)((nint)c + 44) = 0;
-        bbo(c, (sbyte**)((nint)c + 8), (sbyte**)((nint)c + 24), (int*)((nint)c + 40), (sbyte**)((nint)c + 12), (sbyte**)((nint)c + 28), (int*)((nint)c + 44));
+        *(int*)((nint)self + 8) = 0;
+        *(int*)((nint)self + 12) = 0;
+        *(int*)((nint)self + 24) = 0;
+        *(int*)((nint)self + 28) = 0;
+        *(int*)((nint)self + 40) = 0;
+        *(int*)((nint)self + 44) = 0;
+        bbo(self, (sbyte**)((nint)self + 8), (sbyte**)((nint)self + 24), (int*)((nint)self + 40), (sbyte**)((nint)self + 12), (sbyte**)((nint)self + 28), (int*)((nint)self + 44));
     }
 
     /// <summary>
     /// Stores the addresses of the caller's pointer and count slots, not their values. The get
     /// slots go to +16, +32 and +48, and the put slots to +20, +36 and +52.
     /// </summary>
-    public static void bbo(std.ga* c, sbyte** _Gf, sbyte** _Gn, int* _Gc, sbyte** _Pf, sbyte** _Pn, int* _Pc)
+    public static void bbo(std.ga* self, sbyte** _Gf, sbyte** _Gn, int* _Gc, sbyte** _Pf, sbyte** _Pn, int* _Pc)
     {
-        *(int*)((nint)c + 16) = (int)_Gf;
-        *(int*)((nint)c + 20) = (int)_Pf;
-        *(int*)((nint)c + 32) = (int)_Gn;
-        *(int*)((nint)c + 36) = (int)_Pn;
-        *(int*)((nint)c + 48) = (int)_Gc;
-        *(int*)((nint)c + 52) = (int)_Pc;
+        *(int*)((nint)self + 16) = (int)_Gf;
+        *(int*)((nint)self + 20) = (int)_Pf;
+        *(int*)((nint)self + 32) = (int)_Gn;
+        *(int*)((nint)self + 36) = (int)_Pn;
+        *(int*)((nint)self + 48) = (int)_Gc;
+        *(int*)((nint)self + 52) = (int)_Pc;
     }
 
-    public static uint bgg(std.u* c)
+    public static uint bgg(std.u* self)
     {
         return 2147483646u;
     }

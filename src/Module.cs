@@ -904,7 +904,7 @@ internal partial class Module
 	/// <summary>
 	/// Destroys the records from _First to _Last. They hold nothing to release.
 	/// </summary>
-	public unsafe static void bih(XmlAttribute* _First, XmlAttribute* _Last, std.gk* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	public unsafe static void bih(XmlAttribute* _First, XmlAttribute* _Last, std.gk* _Al, std._Nonscalar_ptr_iterator_tag _Iter_cat_base)
 	{
 	}
 
@@ -977,7 +977,7 @@ internal partial class Module
 		*(int*)((nint)self + 12) = 0;
 	}
 
-	public unsafe static void bil(XmlObject* _First, XmlObject* _Last, std.gl* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	public unsafe static void bil(XmlObject* _First, XmlObject* _Last, std.gl* _Al, std._Nonscalar_ptr_iterator_tag _Iter_cat_base)
 	{
 	}
 
@@ -1198,7 +1198,7 @@ internal partial class Module
 		*(int*)((nint)self + 12) = 0;
 	}
 
-	public unsafe static void biv(ButtonDefStruct* _First, ButtonDefStruct* _Last, std.ha* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	public unsafe static void biv(ButtonDefStruct* _First, ButtonDefStruct* _Last, std.ha* _Al, std._Nonscalar_ptr_iterator_tag _Iter_cat_base)
 	{
 	}
 
@@ -1214,7 +1214,7 @@ internal partial class Module
 	/// <summary>
 	/// Fills _Count records from _Ptr with copies of *_Val.
 	/// </summary>
-	public unsafe static void bls(ButtonDefStruct* _Ptr, uint _Count, ButtonDefStruct* _Val, std.ha* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	public unsafe static void bls(ButtonDefStruct* _Ptr, uint _Count, ButtonDefStruct* _Val, std.ha* _Al, std._Nonscalar_ptr_iterator_tag _Iter_cat_base)
 	{
 		for (; _Count != 0; _Count--)
 		{
@@ -1310,7 +1310,7 @@ internal partial class Module
 		*(int*)((nint)self + 12) = 0;
 	}
 
-	public unsafe static void bja(MotherBoard.DEVICE_INFO* _First, MotherBoard.DEVICE_INFO* _Last, std.hc* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	public unsafe static void bja(MotherBoard.DEVICE_INFO* _First, MotherBoard.DEVICE_INFO* _Last, std.hc* _Al, std._Nonscalar_ptr_iterator_tag _Iter_cat_base)
 	{
 	}
 

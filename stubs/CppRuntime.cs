@@ -17,7 +17,7 @@ internal unsafe partial class Module
 	/// <summary>
 	/// The out_of_range error of a string position.
 	/// </summary>
-	public static void brb(std._String_base* c)
+	public static void brb(std._String_base* self)
 	{
 		throw new ArgumentOutOfRangeException(null, "invalid string position");
 	}
@@ -25,10 +25,10 @@ internal unsafe partial class Module
 	/// <summary>
 	/// ios_base::clear: stores the state at +8 and throws when it meets the exception mask at +12.
 	/// </summary>
-	public static void bqs(std.ios_base* c, int _State, bool _Reraise)
+	public static void bqs(std.ios_base* self, int _State, bool _Reraise)
 	{
-		*(int*)((nint)c + 8) = _State;
-		if ((_State & *(int*)((nint)c + 12)) != 0)
+		*(int*)((nint)self + 8) = _State;
+		if ((_State & *(int*)((nint)self + 12)) != 0)
 		{
 			throw new IOException("ios_base failure: state " + _State);
 		}
@@ -37,32 +37,32 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Locks the mutex at that address; the lock is recursive, as the runtime's is.
 	/// </summary>
-	public static void bqt(std._Mutex* c)
+	public static void bqt(std._Mutex* self)
 	{
-		Monitor.Enter(mutexes.GetOrAdd((int)c, _ => new object()));
+		Monitor.Enter(mutexes.GetOrAdd((int)self, _ => new object()));
 	}
 
-	public static void bqu(std._Mutex* c)
+	public static void bqu(std._Mutex* self)
 	{
-		Monitor.Exit(mutexes[(int)c]);
+		Monitor.Exit(mutexes[(int)self]);
 	}
 
 	/// <summary>
 	/// ios_base::_Init: the state, the exception mask and the standard-stream number cleared.
 	/// </summary>
-	public static void brj(std.ios_base* c)
+	public static void brj(std.ios_base* self)
 	{
-		*(int*)((nint)c + 4) = 0;
-		*(int*)((nint)c + 8) = 0;
-		*(int*)((nint)c + 12) = 0;
+		*(int*)((nint)self + 4) = 0;
+		*(int*)((nint)self + 8) = 0;
+		*(int*)((nint)self + 12) = 0;
 	}
 
 	/// <summary>
 	/// ios_base::_Addstd: gives the stream its standard-stream number at +4.
 	/// </summary>
-	public static void bri(std.ios_base* c)
+	public static void bri(std.ios_base* self)
 	{
-		*(int*)((nint)c + 4) = Interlocked.Increment(ref standardStreams);
+		*(int*)((nint)self + 4) = Interlocked.Increment(ref standardStreams);
 	}
 
 	/// <summary>
