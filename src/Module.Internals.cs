@@ -25,12 +25,12 @@ unsafe partial class Module
         {
             bdk(self);
         }
-        int d;
-        uint h = _Capacity * 276u;
-        d = (int)@new(h);
-        *(int*)((nint)self + 4) = d;
-        *(int*)((nint)self + 8) = d;
-        *(int*)((nint)self + 12) = (int)h + d;
+        int block;
+        uint size = _Capacity * 276u;
+        block = (int)@new(size);
+        *(int*)((nint)self + 4) = block;
+        *(int*)((nint)self + 8) = block;
+        *(int*)((nint)self + 12) = (int)size + block;
         return true;
     }
 
@@ -40,12 +40,12 @@ unsafe partial class Module
     /// </summary>
     public static void ayw(std.dr* self)
     {
-        uint d = (uint)(*(int*)((nint)self + 4));
-        if (d != 0u)
+        uint first = (uint)(*(int*)((nint)self + 4));
+        if (first != 0u)
         {
             std._Nonscalar_ptr_iterator_tag h, i;
             h = i;
-            bjc((Fan*)d, (Fan*)(*(int*)((nint)self + 8)), (std.hd*)self, h);
+            bjc((Fan*)first, (Fan*)(*(int*)((nint)self + 8)), (std.hd*)self, h);
             delete((void*)(*(int*)((nint)self + 4)));
         }
         *(int*)((nint)self + 4) = 0;
@@ -79,19 +79,19 @@ unsafe partial class Module
 
     public static uint azb(std.ds* self)
     {
-        uint d = (uint)(*(int*)((nint)self + 4));
-        int h;
-        if (d == 0u)
+        uint first = (uint)(*(int*)((nint)self + 4));
+        int count;
+        if (first == 0u)
         {
-            h = 0;
+            count = 0;
         }
         else
         {
             // The count is the byte span divided by 212. A null first pointer means no block and
             // counts as 0.
-            h = (*(int*)((nint)self + 8) - (int)d) / 212;
+            count = (*(int*)((nint)self + 8) - (int)first) / 212;
         }
-        return (uint)h;
+        return (uint)count;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -109,23 +109,23 @@ unsafe partial class Module
         {
             bdp(self);
         }
-        int d;
-        uint h = _Capacity * 212u;
-        d = (int)@new(h);
-        *(int*)((nint)self + 4) = d;
-        *(int*)((nint)self + 8) = d;
-        *(int*)((nint)self + 12) = (int)h + d;
+        int block;
+        uint size = _Capacity * 212u;
+        block = (int)@new(size);
+        *(int*)((nint)self + 4) = block;
+        *(int*)((nint)self + 8) = block;
+        *(int*)((nint)self + 12) = (int)size + block;
         return true;
     }
 
     public static void azd(std.ds* self)
     {
-        uint d = (uint)(*(int*)((nint)self + 4));
-        if (d != 0u)
+        uint first = (uint)(*(int*)((nint)self + 4));
+        if (first != 0u)
         {
             std._Nonscalar_ptr_iterator_tag h, i;
             h = i;
-            bje((TempZone*)d, (TempZone*)(*(int*)((nint)self + 8)), (std.he*)self, h);
+            bje((TempZone*)first, (TempZone*)(*(int*)((nint)self + 8)), (std.he*)self, h);
             delete((void*)(*(int*)((nint)self + 4)));
         }
         *(int*)((nint)self + 4) = 0;
@@ -166,10 +166,10 @@ unsafe partial class Module
     /// </summary>
     public static int azh(std.eq* self)
     {
-        std.ii._Node* d = bdx((std.jn*)self, 1u);
-        bdy((std.jo*)self, azg(d), &d);
-        bdy((std.jo*)self, bds(d), &d);
-        return (int)d;
+        std.ii._Node* node = bdx((std.jn*)self, 1u);
+        bdy((std.jo*)self, azg(node), &node);
+        bdy((std.jo*)self, bds(node), &node);
+        return (int)node;
     }
 
     /// <summary>
@@ -178,16 +178,16 @@ unsafe partial class Module
     /// </summary>
     public static void bdu(std.eq* self)
     {
-        int d = *(int*)((nint)self + 4);
-        int h = *(int*)azg((std.ii._Node*)d);
-        *(int*)azg((std.ii._Node*)d) = d;
-        *(int*)bds((std.ii._Node*)d) = d;
+        int head = *(int*)((nint)self + 4);
+        int node = *(int*)azg((std.ii._Node*)head);
+        *(int*)azg((std.ii._Node*)head) = head;
+        *(int*)bds((std.ii._Node*)head) = head;
         *(int*)((nint)self + 8) = 0;
-        while (h != d)
+        while (node != head)
         {
-            int i = *(int*)azg((std.ii._Node*)h);
-            bdw((std.jn*)self, (std.ii._Node*)h, 1u);
-            h = i;
+            int next = *(int*)azg((std.ii._Node*)node);
+            bdw((std.jn*)self, (std.ii._Node*)node, 1u);
+            node = next;
         }
     }
     
@@ -223,24 +223,24 @@ unsafe partial class Module
 
     public static int azm(std.ep* self)
     {
-        std.ik._Node* d = bef((std.jq*)self, 1u);
-        beg((std.jr*)self, azl(d), &d);
-        beg((std.jr*)self, bea(d), &d);
-        return (int)d;
+        std.ik._Node* node = bef((std.jq*)self, 1u);
+        beg((std.jr*)self, azl(node), &node);
+        beg((std.jr*)self, bea(node), &node);
+        return (int)node;
     }
 
     public static void bec(std.ep* self)
     {
-        int d = *(int*)((nint)self + 4);
-        int h = *(int*)azl((std.ik._Node*)d);
-        *(int*)azl((std.ik._Node*)d) = d;
-        *(int*)bea((std.ik._Node*)d) = d;
+        int head = *(int*)((nint)self + 4);
+        int node = *(int*)azl((std.ik._Node*)head);
+        *(int*)azl((std.ik._Node*)head) = head;
+        *(int*)bea((std.ik._Node*)head) = head;
         *(int*)((nint)self + 8) = 0;
-        while (h != d)
+        while (node != head)
         {
-            int i = *(int*)azl((std.ik._Node*)h);
-            bee((std.jq*)self, (std.ik._Node*)h, 1u);
-            h = i;
+            int next = *(int*)azl((std.ik._Node*)node);
+            bee((std.jq*)self, (std.ik._Node*)node, 1u);
+            node = next;
         }
     }
     
@@ -320,10 +320,10 @@ unsafe partial class Module
 
     public static int azy(std.er* self)
     {
-        std.im._Node* d = bes((std.jt*)self, 1u);
-        bet((std.ju*)self, azw(d), &d);
-        bet((std.ju*)self, bem(d), &d);
-        return (int)d;
+        std.im._Node* node = bes((std.jt*)self, 1u);
+        bet((std.ju*)self, azw(node), &node);
+        bet((std.ju*)self, bem(node), &node);
+        return (int)node;
     }
 
     /// <summary>
@@ -331,17 +331,17 @@ unsafe partial class Module
     /// </summary>
     public static void beo(std.er* self)
     {
-        int d = *(int*)((nint)self + 4);
-        int h = *(int*)azw((std.im._Node*)d);
-        *(int*)azw((std.im._Node*)d) = d;
-        *(int*)bem((std.im._Node*)d) = d;
+        int head = *(int*)((nint)self + 4);
+        int node = *(int*)azw((std.im._Node*)head);
+        *(int*)azw((std.im._Node*)head) = head;
+        *(int*)bem((std.im._Node*)head) = head;
         *(int*)((nint)self + 8) = 0;
-        while (h != d)
+        while (node != head)
         {
-            int i = *(int*)azw((std.im._Node*)h);
-            avi(ben((std.im._Node*)h), 0u);
-            ber((std.jt*)self, (std.im._Node*)h, 1u);
-            h = i;
+            int next = *(int*)azw((std.im._Node*)node);
+            avi(ben((std.im._Node*)node), 0u);
+            ber((std.jt*)self, (std.im._Node*)node, 1u);
+            node = next;
         }
     }
     
@@ -496,16 +496,16 @@ unsafe partial class Module
     /// </summary>
     public static sbyte* btt(std.f* self)
     {
-        nint d;
+        nint text;
         if (16u <= (uint)(*(int*)((nint)self + 24)))
         {
-            d = *(int*)((nint)self + 4);
+            text = *(int*)((nint)self + 4);
         }
         else
         {
-            d = (nint)self + 4;
+            text = (nint)self + 4;
         }
-        return (sbyte*)d;
+        return (sbyte*)text;
     }
 
     public static void bbh(std.ft* self, sbyte* _Ptr, uint count)
@@ -530,8 +530,8 @@ unsafe partial class Module
         *(sbyte*)((nint)self + 48) = bge(self, 32);
         if (*(int*)((nint)self + 40) == 0)
         {
-            int d = *(int*)((nint)self + 8) | 4 | 4;
-            bqs((std.ios_base*)self, d, false);
+            int state = *(int*)((nint)self + 8) | 4 | 4;
+            bqs((std.ios_base*)self, state, false);
         }
         // Only a true _Isstd calls bri; otherwise +4 is zeroed.
         if (_Isstd)
@@ -564,18 +564,18 @@ unsafe partial class Module
 
     public static ushort* btu(std.u* self)
     {
-        nint d;
+        nint text;
         // In the wide version, the same 16 inline bytes hold 8 two-byte units, so the heap
         // threshold is 8.
         if (8u <= (uint)(*(int*)((nint)self + 24)))
         {
-            d = *(int*)((nint)self + 4);
+            text = *(int*)((nint)self + 4);
         }
         else
         {
-            d = (nint)self + 4;
+            text = (nint)self + 4;
         }
-        return (ushort*)d;
+        return (ushort*)text;
     }
 
     public static void bbt(std.gb* self, ushort* _Ptr, uint count)
@@ -612,15 +612,15 @@ unsafe partial class Module
         bbo((std.ga*)self);
         if (_File != null)
         {
-            _iobuf* d;
-            sbyte** h = (sbyte**)((nint)_File + 8);
-            *(int*)((nint)self + 16) = (int)h;
-            *(int*)((nint)self + 20) = (int)h;
+            _iobuf* fileCount;
+            sbyte** fileBase = (sbyte**)((nint)_File + 8);
+            *(int*)((nint)self + 16) = (int)fileBase;
+            *(int*)((nint)self + 20) = (int)fileBase;
             *(int*)((nint)self + 32) = (int)_File;
             *(int*)((nint)self + 36) = (int)_File;
-            d = (_iobuf*)((nint)_File + 4);
-            *(int*)((nint)self + 48) = (int)d;
-            *(int*)((nint)self + 52) = (int)d;
+            fileCount = (_iobuf*)((nint)_File + 4);
+            *(int*)((nint)self + 48) = (int)fileCount;
+            *(int*)((nint)self + 52) = (int)fileCount;
         }
         *(int*)((nint)self + 88) = (int)_File;
         *(int*)((nint)self + 80) = vz;
@@ -1071,50 +1071,50 @@ unsafe partial class Module
     public static sbyte* bey(std.fy* self, sbyte* _Fmt, sbyte _Spec, int _Flags)
     {
         *_Fmt = 37;
-        sbyte* d = (sbyte*)((nint)_Fmt + 1);
+        sbyte* next = (sbyte*)((nint)_Fmt + 1);
         if ((_Flags & 32) != 0)
         {
-            *d = 43;
-            d = (sbyte*)((nint)d + 1);
+            *next = 43;
+            next = (sbyte*)((nint)next + 1);
         }
         if ((_Flags & 16) != 0)
         {
-            *d = 35;
-            d = (sbyte*)((nint)d + 1);
+            *next = 35;
+            next = (sbyte*)((nint)next + 1);
         }
-        *d = 46;
-        d = (sbyte*)((nint)d + 1);
-        *d = 42;
-        d = (sbyte*)((nint)d + 1);
+        *next = 46;
+        next = (sbyte*)((nint)next + 1);
+        *next = 42;
+        next = (sbyte*)((nint)next + 1);
         // A zero _Spec writes no length modifier.
         if (_Spec != 0)
         {
-            *d = _Spec;
-            d = (sbyte*)((nint)d + 1);
+            *next = _Spec;
+            next = (sbyte*)((nint)next + 1);
         }
-        sbyte h;
+        sbyte conversion;
         // 12288 masks the float field. 8192 alone selects 'f' and 4096 alone selects 'e'; none or
         // both select 'g'.
-        int i = _Flags & 12288;
-        if (i == 8192)
+        int floatField = _Flags & 12288;
+        if (floatField == 8192)
         {
-            h = 102;
+            conversion = 102;
         }
         else
         {
-            sbyte p;
-            if (i != 4096)
+            sbyte letter;
+            if (floatField != 4096)
             {
-                p = 103;
+                letter = 103;
             }
             else
             {
-                p = 101;
+                letter = 101;
             }
-            h = p;
+            conversion = letter;
         }
-        *d = h;
-        *(sbyte*)((nint)d + 1) = 0;
+        *next = conversion;
+        *(sbyte*)((nint)next + 1) = 0;
         return _Fmt;
     }
 
@@ -1126,54 +1126,54 @@ unsafe partial class Module
     public static sbyte* bfa(std.fy* self, sbyte* _Fmt, sbyte* _Spec, int _Flags)
     {
         *_Fmt = 37;
-        sbyte* d = (sbyte*)((nint)_Fmt + 1);
+        sbyte* next = (sbyte*)((nint)_Fmt + 1);
         if ((_Flags & 32) != 0)
         {
-            *d = 43;
-            d = (sbyte*)((nint)d + 1);
+            *next = 43;
+            next = (sbyte*)((nint)next + 1);
         }
         if ((_Flags & 8) != 0)
         {
-            *d = 35;
-            d = (sbyte*)((nint)d + 1);
+            *next = 35;
+            next = (sbyte*)((nint)next + 1);
         }
-        sbyte h;
-        int i;
-        sbyte p = *_Spec;
+        sbyte conversion;
+        int baseField;
+        sbyte modifier = *_Spec;
         // A leading 'L' is written as the three characters I, 6, 4 instead of being copied.
-        if (p != 76)
+        if (modifier != 76)
         {
-            *d = p;
-            d = (sbyte*)((nint)d + 1);
+            *next = modifier;
+            next = (sbyte*)((nint)next + 1);
         }
         else
         {
-            *d = 73;
-            d = (sbyte*)((nint)d + 1);
-            *d = 54;
-            d = (sbyte*)((nint)d + 1);
-            *d = 52;
-            d = (sbyte*)((nint)d + 1);
+            *next = 73;
+            next = (sbyte*)((nint)next + 1);
+            *next = 54;
+            next = (sbyte*)((nint)next + 1);
+            *next = 52;
+            next = (sbyte*)((nint)next + 1);
         }
         // 3584 masks the base field. 1024 alone gives octal 'o' and 2048 alone gives hex. Any
         // other mix, including none, falls back to the conversion letter in _Spec[1].
-        i = _Flags & 3584;
-        if (i == 1024)
+        baseField = _Flags & 3584;
+        if (baseField == 1024)
         {
-            h = 111;
+            conversion = 111;
         }
-        else if (i != 2048)
+        else if (baseField != 2048)
         {
-            h = *(sbyte*)((nint)_Spec + 1);
+            conversion = *(sbyte*)((nint)_Spec + 1);
         }
         else
         {
             // Flag bit 4 shifted left by 3 lands on bit 32, which the complement then clears. So
             // flags with 4 set give 88 ('X'), and flags without it give 88 | 32 = 120 ('x').
-            h = (sbyte)(~(_Flags << 3) & 32 | 88);
+            conversion = (sbyte)(~(_Flags << 3) & 32 | 88);
         }
-        *d = h;
-        *(sbyte*)((nint)d + 1) = 0;
+        *next = conversion;
+        *(sbyte*)((nint)next + 1) = 0;
         return _Fmt;
     }
 
@@ -1269,14 +1269,14 @@ unsafe partial class Module
     /// </summary>
     public static std.f* bfw(std.ip* self, std.f* result)
     {
-        int h;
-        uint i;
-        h = *(int*)((nint)self + 8);
+        int text;
+        uint length;
+        text = *(int*)((nint)self + 8);
         *(int*)((nint)result + 24) = 15;
         *(int*)((nint)result + 20) = 0;
         *(sbyte*)((nint)result + 4) = 0;
-        i = strlen((sbyte*)h);
-        avm(result, (sbyte*)h, i);
+        length = strlen((sbyte*)text);
+        avm(result, (sbyte*)text, length);
         return result;
     }
 
@@ -1285,27 +1285,27 @@ unsafe partial class Module
     /// </summary>
     public static std.f* bfx(std.ip* self, std.f* result)
     {
-        int h;
-        uint i;
-        h = *(int*)((nint)self + 16);
+        int text;
+        uint length;
+        text = *(int*)((nint)self + 16);
         *(int*)((nint)result + 24) = 15;
         *(int*)((nint)result + 20) = 0;
         *(sbyte*)((nint)result + 4) = 0;
-        i = strlen((sbyte*)h);
-        avm(result, (sbyte*)h, i);
+        length = strlen((sbyte*)text);
+        avm(result, (sbyte*)text, length);
         return result;
     }
 
     public static std.f* bfy(std.ip* self, std.f* result)
     {
-        int h;
-        uint i;
-        h = *(int*)((nint)self + 20);
+        int text;
+        uint length;
+        text = *(int*)((nint)self + 20);
         *(int*)((nint)result + 24) = 15;
         *(int*)((nint)result + 20) = 0;
         *(sbyte*)((nint)result + 4) = 0;
-        i = strlen((sbyte*)h);
-        avm(result, (sbyte*)h, i);
+        length = strlen((sbyte*)text);
+        avm(result, (sbyte*)text, length);
         return result;
     }
 
@@ -1322,30 +1322,30 @@ unsafe partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool bgd(std.f* self, sbyte* _Ptr)
     {
-        std.f* d;
-        int h, i;
-        uint p = (uint)(*(int*)((nint)self + 24));
-        if (16u <= p)
+        std.f* buffer;
+        int data, first;
+        uint capacity = (uint)(*(int*)((nint)self + 24));
+        if (16u <= capacity)
         {
-            d = (std.f*)((nint)self + 4);
-            i = *(int*)d;
+            buffer = (std.f*)((nint)self + 4);
+            first = *(int*)buffer;
         }
         else
         {
-            d = (std.f*)((nint)self + 4);
-            i = (int)d;
+            buffer = (std.f*)((nint)self + 4);
+            first = (int)buffer;
         }
-        if (!((nuint)(nint)_Ptr < (uint)i))
+        if (!((nuint)(nint)_Ptr < (uint)first))
         {
-            if (16u <= p)
+            if (16u <= capacity)
             {
-                h = *(int*)d;
+                data = *(int*)buffer;
             }
             else
             {
-                h = (int)d;
+                data = (int)buffer;
             }
-            if (!((uint)(*(int*)((nint)self + 20) + h) <= (nuint)(nint)_Ptr))
+            if (!((uint)(*(int*)((nint)self + 20) + data) <= (nuint)(nint)_Ptr))
             {
                 return true;
             }
