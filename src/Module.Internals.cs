@@ -25,9 +25,8 @@ unsafe partial class Module
         {
             bdk(self);
         }
-        int block;
         uint size = _Capacity * 276u;
-        block = (int)@new(size);
+        int block = @new(size);
         *(int*)((nint)self + 4) = block;
         *(int*)((nint)self + 8) = block;
         *(int*)((nint)self + 12) = (int)size + block;
@@ -43,10 +42,9 @@ unsafe partial class Module
         uint first = (uint)(*(int*)((nint)self + 4));
         if (first != 0u)
         {
-            std._Nonscalar_ptr_iterator_tag h, i;
-            h = i;
-            bjc((Fan*)first, (Fan*)(*(int*)((nint)self + 8)), (std.hd*)self, h);
-            delete((void*)(*(int*)((nint)self + 4)));
+            std._Nonscalar_ptr_iterator_tag _Iter_cat_base = default(std._Nonscalar_ptr_iterator_tag);
+            bjc((Fan*)first, (Fan*)(*(int*)((nint)self + 8)), (std.hd*)self, _Iter_cat_base);
+            delete(*(int*)((nint)self + 4));
         }
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 0;
@@ -109,9 +107,8 @@ unsafe partial class Module
         {
             bdp(self);
         }
-        int block;
         uint size = _Capacity * 212u;
-        block = (int)@new(size);
+        int block = @new(size);
         *(int*)((nint)self + 4) = block;
         *(int*)((nint)self + 8) = block;
         *(int*)((nint)self + 12) = (int)size + block;
@@ -123,10 +120,9 @@ unsafe partial class Module
         uint first = (uint)(*(int*)((nint)self + 4));
         if (first != 0u)
         {
-            std._Nonscalar_ptr_iterator_tag h, i;
-            h = i;
-            bje((TempZone*)first, (TempZone*)(*(int*)((nint)self + 8)), (std.he*)self, h);
-            delete((void*)(*(int*)((nint)self + 4)));
+            std._Nonscalar_ptr_iterator_tag _Iter_cat_base = default(std._Nonscalar_ptr_iterator_tag);
+            bje((TempZone*)first, (TempZone*)(*(int*)((nint)self + 8)), (std.he*)self, _Iter_cat_base);
+            delete(*(int*)((nint)self + 4));
         }
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 0;
@@ -157,7 +153,7 @@ unsafe partial class Module
     public static void azi(std.eq* self)
     {
         bdu(self);
-        delete((void*)(*(int*)((nint)self + 4)));
+        delete(*(int*)((nint)self + 4));
         *(int*)((nint)self + 4) = 0;
     }
 
@@ -217,7 +213,7 @@ unsafe partial class Module
     public static void azn(std.ep* self)
     {
         bec(self);
-        delete((void*)(*(int*)((nint)self + 4)));
+        delete(*(int*)((nint)self + 4));
         *(int*)((nint)self + 4) = 0;
     }
 
@@ -314,7 +310,7 @@ unsafe partial class Module
     public static void azz(std.er* self)
     {
         beo(self);
-        delete((void*)(*(int*)((nint)self + 4)));
+        delete(*(int*)((nint)self + 4));
         *(int*)((nint)self + 4) = 0;
     }
 
@@ -530,7 +526,7 @@ unsafe partial class Module
         *(sbyte*)((nint)self + 48) = bge(self, 32);
         if (*(int*)((nint)self + 40) == 0)
         {
-            int state = *(int*)((nint)self + 8) | 4 | 4;
+            int state = *(int*)((nint)self + 8) | 4;
             bqs((std.ios_base*)self, state, false);
         }
         // Only a true _Isstd calls bri; otherwise +4 is zeroed.
@@ -612,13 +608,12 @@ unsafe partial class Module
         bbo((std.ga*)self);
         if (_File != null)
         {
-            _iobuf* fileCount;
             sbyte** fileBase = (sbyte**)((nint)_File + 8);
             *(int*)((nint)self + 16) = (int)fileBase;
             *(int*)((nint)self + 20) = (int)fileBase;
             *(int*)((nint)self + 32) = (int)_File;
             *(int*)((nint)self + 36) = (int)_File;
-            fileCount = (_iobuf*)((nint)_File + 4);
+            int* fileCount = (int*)((nint)_File + 4);
             *(int*)((nint)self + 48) = (int)fileCount;
             *(int*)((nint)self + 52) = (int)fileCount;
         }
@@ -671,9 +666,8 @@ unsafe partial class Module
 
     public static void bcb(std.af* self, XmlObject* _First, XmlObject* _Last)
     {
-        std._Nonscalar_ptr_iterator_tag d, h;
-        d = h;
-        bil(_First, _Last, (std.gl*)self, d);
+        std._Nonscalar_ptr_iterator_tag _Iter_cat_base = default(std._Nonscalar_ptr_iterator_tag);
+        bil(_First, _Last, (std.gl*)self, _Iter_cat_base);
     }
 
     public static void bcd(std.gl* self, XmlObject* _Ptr, uint count)
@@ -803,9 +797,8 @@ unsafe partial class Module
 
     public static void bcx(std.eo* self, ButtonDefStruct* _First, ButtonDefStruct* _Last)
     {
-        std._Nonscalar_ptr_iterator_tag d, h;
-        d = h;
-        biv(_First, _Last, (std.ha*)self, d);
+        std._Nonscalar_ptr_iterator_tag _Iter_cat_base = default(std._Nonscalar_ptr_iterator_tag);
+        biv(_First, _Last, (std.ha*)self, _Iter_cat_base);
     }
 
     public static void bda(std.ha* self, ButtonDefStruct* _Ptr, uint count)
@@ -833,9 +826,8 @@ unsafe partial class Module
 
     public static void bde(std.dq* self, MotherBoard.DEVICE_INFO* _First, MotherBoard.DEVICE_INFO* _Last)
     {
-        std._Nonscalar_ptr_iterator_tag d, h;
-        d = h;
-        bja(_First, _Last, (std.hc*)self, d);
+        std._Nonscalar_ptr_iterator_tag _Iter_cat_base = default(std._Nonscalar_ptr_iterator_tag);
+        bja(_First, _Last, (std.hc*)self, _Iter_cat_base);
     }
 
     public static void bdg(std.hc* self, MotherBoard.DEVICE_INFO* _Ptr, uint count)
@@ -860,9 +852,8 @@ unsafe partial class Module
 
     public static void bdj(std.dr* self, Fan* _First, Fan* _Last)
     {
-        std._Nonscalar_ptr_iterator_tag d, h;
-        d = h;
-        bjc(_First, _Last, (std.hd*)self, d);
+        std._Nonscalar_ptr_iterator_tag _Iter_cat_base = default(std._Nonscalar_ptr_iterator_tag);
+        bjc(_First, _Last, (std.hd*)self, _Iter_cat_base);
     }
 
     /// <summary>
@@ -894,9 +885,8 @@ unsafe partial class Module
 
     public static void bdo(std.ds* self, TempZone* _First, TempZone* _Last)
     {
-        std._Nonscalar_ptr_iterator_tag d, h;
-        d = h;
-        bje(_First, _Last, (std.he*)self, d);
+        std._Nonscalar_ptr_iterator_tag _Iter_cat_base = default(std._Nonscalar_ptr_iterator_tag);
+        bje(_First, _Last, (std.he*)self, _Iter_cat_base);
     }
 
     public static void bje(TempZone* _First, TempZone* _Last, std.he* _Al, std._Nonscalar_ptr_iterator_tag _Iter_cat_base)
@@ -1100,18 +1090,13 @@ unsafe partial class Module
         {
             conversion = 102;
         }
+        else if (floatField != 4096)
+        {
+            conversion = 103;
+        }
         else
         {
-            sbyte letter;
-            if (floatField != 4096)
-            {
-                letter = 103;
-            }
-            else
-            {
-                letter = 101;
-            }
-            conversion = letter;
+            conversion = 101;
         }
         *next = conversion;
         *(sbyte*)((nint)next + 1) = 0;
@@ -1269,14 +1254,11 @@ unsafe partial class Module
     /// </summary>
     public static std.f* bfw(std.ip* self, std.f* result)
     {
-        int text;
-        uint length;
-        text = *(int*)((nint)self + 8);
+        sbyte* text = (sbyte*)(*(int*)((nint)self + 8));
         *(int*)((nint)result + 24) = 15;
         *(int*)((nint)result + 20) = 0;
         *(sbyte*)((nint)result + 4) = 0;
-        length = strlen((sbyte*)text);
-        avm(result, (sbyte*)text, length);
+        avm(result, text, strlen(text));
         return result;
     }
 
@@ -1285,27 +1267,21 @@ unsafe partial class Module
     /// </summary>
     public static std.f* bfx(std.ip* self, std.f* result)
     {
-        int text;
-        uint length;
-        text = *(int*)((nint)self + 16);
+        sbyte* text = (sbyte*)(*(int*)((nint)self + 16));
         *(int*)((nint)result + 24) = 15;
         *(int*)((nint)result + 20) = 0;
         *(sbyte*)((nint)result + 4) = 0;
-        length = strlen((sbyte*)text);
-        avm(result, (sbyte*)text, length);
+        avm(result, text, strlen(text));
         return result;
     }
 
     public static std.f* bfy(std.ip* self, std.f* result)
     {
-        int text;
-        uint length;
-        text = *(int*)((nint)self + 20);
+        sbyte* text = (sbyte*)(*(int*)((nint)self + 20));
         *(int*)((nint)result + 24) = 15;
         *(int*)((nint)result + 20) = 0;
         *(sbyte*)((nint)result + 4) = 0;
-        length = strlen((sbyte*)text);
-        avm(result, (sbyte*)text, length);
+        avm(result, text, strlen(text));
         return result;
     }
 
@@ -1335,7 +1311,7 @@ unsafe partial class Module
             buffer = (std.f*)((nint)self + 4);
             first = (int)buffer;
         }
-        if (!((nuint)(nint)_Ptr < (uint)first))
+        if (!((nuint)_Ptr < (uint)first))
         {
             if (16u <= capacity)
             {
@@ -1345,7 +1321,7 @@ unsafe partial class Module
             {
                 data = (int)buffer;
             }
-            if (!((uint)(*(int*)((nint)self + 20) + data) <= (nuint)(nint)_Ptr))
+            if (!((uint)(*(int*)((nint)self + 20) + data) <= (nuint)_Ptr))
             {
                 return true;
             }
