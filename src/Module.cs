@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
-using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
-using System.Runtime.Versioning;
 
 
 internal partial class Module
@@ -32,7 +30,7 @@ internal partial class Module
 	public unsafe static std.ga* aqv(std.gf* self, sbyte* _Buffer, int _Count)
 	{
 		std.ga* result = null;
-		if ((uint)(*(int*)((nint)self + 88)) != 0)
+		if (*(int*)((nint)self + 88) != 0)
 		{
 			// A null buffer with a zero count selects mode 4; any other pair selects mode 0.
 			int mode = ((_Buffer == null && _Count == 0) ? 4 : 0);
@@ -67,7 +65,7 @@ internal partial class Module
 	{
 		// Element count is (last - first) / 60. For example, 600 bytes between +4 and +8 gives 10.
 		// A null first pointer means no block, so the count is 0.
-		return (uint)((uint)(*(int*)((nint)self + 4)) == 0 ? 0 : ((*(int*)((nint)self + 8) - *(int*)((nint)self + 4)) / 60));
+		return (uint)(*(int*)((nint)self + 4) == 0 ? 0 : ((*(int*)((nint)self + 8) - *(int*)((nint)self + 4)) / 60));
 	}
 
 	public unsafe static std.af.iterator* arg(std.af* self, std.af.iterator* result)
@@ -91,7 +89,7 @@ internal partial class Module
 	public unsafe static uint ari(std.af* self)
 	{
 		// Same count rule with 132-byte elements.
-		return (uint)((uint)(*(int*)((nint)self + 4)) == 0 ? 0 : ((*(int*)((nint)self + 8) - *(int*)((nint)self + 4)) / 132));
+		return (uint)(*(int*)((nint)self + 4) == 0 ? 0 : ((*(int*)((nint)self + 8) - *(int*)((nint)self + 4)) / 132));
 	}
 
 	[SpecialName]
@@ -167,9 +165,9 @@ internal partial class Module
 	[SpecialName]
 	public unsafe static ATL.gt* asb(ATL.gt* self)
 	{
-		*(int*)((IntPtr)(void*)self) = 0;
-		*(int*)((IntPtr)(void*)self + 4) = 0;
-		*(int*)((IntPtr)(void*)self + 8) = 0;
+		*(int*)self = 0;
+		*(int*)((nint)self + 4) = 0;
+		*(int*)((nint)self + 8) = 0;
 		return self;
 	}
 
@@ -177,40 +175,40 @@ internal partial class Module
 	{
 		// The buffer is freed only when present. Length and the +8 field are reset either way, so
 		// calling this twice frees nothing twice.
-		uint buffer = (uint)(int)(*(int*)((IntPtr)(void*)self));
+		uint buffer = (uint)(*(int*)self);
 		if (buffer != 0)
 		{
 			free(buffer);
-			*(int*)((IntPtr)(void*)self) = 0;
+			*(int*)self = 0;
 		}
-		*(int*)((IntPtr)(void*)self + 4) = 0;
-		*(int*)((IntPtr)(void*)self + 8) = 0;
+		*(int*)((nint)self + 4) = 0;
+		*(int*)((nint)self + 8) = 0;
 	}
 
 	public unsafe static int asd(ATL.gt* self)
 	{
-		return (int)(*(int*)((IntPtr)(void*)self + 4));
+		return *(int*)((nint)self + 4);
 	}
 
 	public unsafe static void ase(ATL.gt* self)
 	{
-		uint buffer = (uint)(int)(*(int*)((IntPtr)(void*)self));
+		uint buffer = (uint)(*(int*)self);
 		if (buffer != 0)
 		{
 			free(buffer);
-			*(int*)((IntPtr)(void*)self) = 0;
+			*(int*)self = 0;
 		}
-		*(int*)((IntPtr)(void*)self + 4) = 0;
-		*(int*)((IntPtr)(void*)self + 8) = 0;
+		*(int*)((nint)self + 4) = 0;
+		*(int*)((nint)self + 8) = 0;
 	}
 
 	public unsafe static ushort* asf(ATL.gt* self, int nIndex)
 	{
 		// Valid indexes run from 0 to length - 1. Each element is 2 bytes, so index 3 is 6 bytes
 		// past the buffer.
-		if (nIndex >= 0 && nIndex < *(int*)((IntPtr)(void*)self + 4))
+		if (nIndex >= 0 && nIndex < *(int*)((nint)self + 4))
 		{
-			return (ushort*)(nIndex * 2 + *(int*)((IntPtr)(void*)self));
+			return (ushort*)(nIndex * 2 + *(int*)self);
 		}
 		// An out-of-range index raises a structured exception. The null return is reached only if
 		// that exception is continued.
@@ -247,7 +245,7 @@ internal partial class Module
 	{
 		// Size uses the +8 end, while axz uses +12 for capacity. Each element is 296 bytes, so 888
 		// bytes means 3.
-		return (uint)((uint)(*(int*)((nint)self + 4)) == 0 ? 0 : ((*(int*)((nint)self + 8) - *(int*)((nint)self + 4)) / 296));
+		return (uint)(*(int*)((nint)self + 4) == 0 ? 0 : ((*(int*)((nint)self + 8) - *(int*)((nint)self + 4)) / 296));
 	}
 
 	[SpecialName]
@@ -1134,7 +1132,7 @@ internal partial class Module
 	public unsafe static uint axz(std.eo* self)
 	{
 		// Capacity counts up to +12, not the +8 end used by asi.
-		return (uint)((uint)(*(int*)((nint)self + 4)) == 0 ? 0 : ((*(int*)((nint)self + 12) - *(int*)((nint)self + 4)) / 296));
+		return (uint)(*(int*)((nint)self + 4) == 0 ? 0 : ((*(int*)((nint)self + 12) - *(int*)((nint)self + 4)) / 296));
 	}
 
 	public unsafe static std.eo.iterator* aya(std.eo* self, std.eo.iterator* result)
@@ -1270,7 +1268,7 @@ internal partial class Module
 	public unsafe static uint ayn(std.dq* self)
 	{
 		// Same count rule with 156-byte elements.
-		return (uint)((uint)(*(int*)((nint)self + 4)) == 0 ? 0 : ((*(int*)((nint)self + 8) - *(int*)((nint)self + 4)) / 156));
+		return (uint)(*(int*)((nint)self + 4) == 0 ? 0 : ((*(int*)((nint)self + 8) - *(int*)((nint)self + 4)) / 156));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1341,6 +1339,6 @@ internal partial class Module
 	public unsafe static uint ayu(std.dr* self)
 	{
 		// Same count rule with 276-byte elements.
-		return (uint)((uint)(*(int*)((nint)self + 4)) == 0 ? 0 : ((*(int*)((nint)self + 8) - *(int*)((nint)self + 4)) / 276));
+		return (uint)(*(int*)((nint)self + 4) == 0 ? 0 : ((*(int*)((nint)self + 8) - *(int*)((nint)self + 4)) / 276));
 	}
 }
