@@ -1,7 +1,7 @@
 using Xunit;
 using static Native;
 
-// J7 locale facets: codecvt without conversion, printf formats and numpunct.
+// Locale facets: codecvt without conversion, printf formats and numpunct.
 public unsafe class FacetTests
 {
 	static string FloatFormat(sbyte spec, int flags)

@@ -1,7 +1,7 @@
 using Xunit;
 using static Native;
 
-// J4 linked lists: head node at +4, count at +8; a node's next link at +0, previous at +4.
+// Linked lists: head node at +4, count at +8; a node's next link at +0, previous at +4.
 public unsafe class ListTests
 {
 	static void AssertEmpty(void* list)

@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 using Xunit;
 using static Native;
 
-// J8 COM interface pointers and J9 the ATL array of wide characters.
+// COM interface pointers and the ATL array of wide characters.
 public unsafe class PointerTests
 {
 	const int E_POINTER = unchecked((int)0x80004003);

@@ -2,7 +2,7 @@ using System.IO;
 using Xunit;
 using static Native;
 
-// J5 file stream buffer (std.gf, FILE at +88) and J6 stream state (std.fz).
+// The file stream buffer (std.gf, FILE at +88) and the stream state (std.fz).
 public unsafe class StreamTests
 {
 	static std.gf* Attached(_iobuf* file)

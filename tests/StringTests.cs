@@ -2,7 +2,7 @@ using System;
 using Xunit;
 using static Native;
 
-// J1 narrow strings (std.f) and J2 wide strings (std.u).
+// Narrow strings (std.f) and wide strings (std.u).
 public unsafe class StringTests
 {
 	// A string made empty by apf, then assigned the text.

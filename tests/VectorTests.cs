@@ -2,7 +2,7 @@ using System;
 using Xunit;
 using static Native;
 
-// J3 record vectors: first at +4, last at +8, end at +12.
+// Record vectors: first at +4, last at +8, end at +12.
 public unsafe class VectorTests
 {
 	static void AssertFreed(void* vector)
