@@ -1061,26 +1061,26 @@ unsafe partial class Module
     public static sbyte* bey(std.fy* self, sbyte* _Fmt, sbyte _Spec, int _Flags)
     {
         *_Fmt = 37;
-        sbyte* next = (sbyte*)((nint)_Fmt + 1);
+        sbyte* next = _Fmt + 1;
         if ((_Flags & 32) != 0)
         {
             *next = 43;
-            next = (sbyte*)((nint)next + 1);
+            next++;
         }
         if ((_Flags & 16) != 0)
         {
             *next = 35;
-            next = (sbyte*)((nint)next + 1);
+            next++;
         }
         *next = 46;
-        next = (sbyte*)((nint)next + 1);
+        next++;
         *next = 42;
-        next = (sbyte*)((nint)next + 1);
+        next++;
         // A zero _Spec writes no length modifier.
         if (_Spec != 0)
         {
             *next = _Spec;
-            next = (sbyte*)((nint)next + 1);
+            next++;
         }
         sbyte conversion;
         // 12288 masks the float field. 8192 alone selects 'f' and 4096 alone selects 'e'; none or
@@ -1099,7 +1099,7 @@ unsafe partial class Module
             conversion = 101;
         }
         *next = conversion;
-        *(sbyte*)((nint)next + 1) = 0;
+        *(next + 1) = 0;
         return _Fmt;
     }
 
@@ -1111,16 +1111,16 @@ unsafe partial class Module
     public static sbyte* bfa(std.fy* self, sbyte* _Fmt, sbyte* _Spec, int _Flags)
     {
         *_Fmt = 37;
-        sbyte* next = (sbyte*)((nint)_Fmt + 1);
+        sbyte* next = _Fmt + 1;
         if ((_Flags & 32) != 0)
         {
             *next = 43;
-            next = (sbyte*)((nint)next + 1);
+            next++;
         }
         if ((_Flags & 8) != 0)
         {
             *next = 35;
-            next = (sbyte*)((nint)next + 1);
+            next++;
         }
         sbyte conversion;
         int baseField;
@@ -1129,16 +1129,16 @@ unsafe partial class Module
         if (modifier != 76)
         {
             *next = modifier;
-            next = (sbyte*)((nint)next + 1);
+            next++;
         }
         else
         {
             *next = 73;
-            next = (sbyte*)((nint)next + 1);
+            next++;
             *next = 54;
-            next = (sbyte*)((nint)next + 1);
+            next++;
             *next = 52;
-            next = (sbyte*)((nint)next + 1);
+            next++;
         }
         // 3584 masks the base field. 1024 alone gives octal 'o' and 2048 alone gives hex. Any
         // other mix, including none, falls back to the conversion letter in _Spec[1].
@@ -1149,7 +1149,7 @@ unsafe partial class Module
         }
         else if (baseField != 2048)
         {
-            conversion = *(sbyte*)((nint)_Spec + 1);
+            conversion = *(_Spec + 1);
         }
         else
         {
@@ -1158,7 +1158,7 @@ unsafe partial class Module
             conversion = (sbyte)(~(_Flags << 3) & 32 | 88);
         }
         *next = conversion;
-        *(sbyte*)((nint)next + 1) = 0;
+        *(next + 1) = 0;
         return _Fmt;
     }
 
