@@ -1298,30 +1298,20 @@ unsafe partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool bgd(std.f* self, sbyte* _Ptr)
     {
-        std.f* buffer;
-        int data, first;
+        std.f* buffer = (std.f*)((nint)self + 4);
+        int first;
         uint capacity = (uint)(*(int*)((nint)self + 24));
         if (16u <= capacity)
         {
-            buffer = (std.f*)((nint)self + 4);
             first = *(int*)buffer;
         }
         else
         {
-            buffer = (std.f*)((nint)self + 4);
             first = (int)buffer;
         }
         if (!((nuint)_Ptr < (uint)first))
         {
-            if (16u <= capacity)
-            {
-                data = *(int*)buffer;
-            }
-            else
-            {
-                data = (int)buffer;
-            }
-            if (!((uint)(*(int*)((nint)self + 20) + data) <= (nuint)_Ptr))
+            if (!((uint)(*(int*)((nint)self + 20) + first) <= (nuint)_Ptr))
             {
                 return true;
             }
